@@ -49,7 +49,6 @@ public class SerialCom
         port = new SerialPort(COM, baud, Parity.None, 8, StopBits.One);
         port.ReadTimeout = 2000;
         port.WriteTimeout = 2000;
-        port.ReceivedBytesThreshold = 1;
 
         try
         {

@@ -186,7 +186,7 @@ namespace TractionConfiguration
 
         private void otherSettingsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            var fr = new Settings();
+            var fr = new frmSettings();
             fr.MdiParent = MdiParent;
             fr.Show();
             parent.SendSettingsSerial();

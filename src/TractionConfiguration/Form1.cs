@@ -222,7 +222,7 @@ namespace TractionConfiguration
 
                     if (lastRPMUpdate > 2)
                     {
-                        lblRPM.Text = (Math.Round(serialCom.GetRPM() / 100, 0) * 100).ToString() + " RPM";
+                        lblRPM.Text = (Math.Round(serialCom.GetRPM() / 100m, 0) * 100).ToString() + " RPM";
                         lastRPMUpdate = 0;
                     }
 

@@ -58,7 +58,7 @@ namespace TractionConfiguration
         }
         private void advancedSettingsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            new Settings() { MdiParent = this.MdiParent }.Show();
+            new frmSettings() { MdiParent = this.MdiParent }.Show();
             parent.SendSettingsSerial();
         }
 

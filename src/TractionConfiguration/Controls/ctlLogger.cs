@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using TractionConfiguration.Encryption;
 using TractionConfiguration.Properties;
 
 namespace TractionConfiguration.Controls

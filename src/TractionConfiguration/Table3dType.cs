@@ -1,0 +1,8 @@
+namespace TractionConfiguration
+{
+    public enum Table3dType
+    {
+        traction,
+        boost
+    }
+}

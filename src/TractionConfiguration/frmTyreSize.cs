@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace TractionConfiguration
+{
+    public partial class frmTyreSize : Form
+    {
+        public frmTyreSize()
+        {
+            InitializeComponent();
+        }
+    }
+}
