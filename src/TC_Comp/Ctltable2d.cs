@@ -50,7 +50,6 @@ namespace TractionConfiguration
 		public Ctltable2d()
 		{
 			if (!DesignMode) InitializeComponent();
-			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 
 			try
 			{

@@ -42,7 +42,6 @@ namespace TractionConfiguration
     {
       if (!DesignMode)
         InitializeComponent();
-      AutoScaleDimensions = new SizeF(6F, 13F);
       try {parent = (Form1)System.Windows.Forms.Application.OpenForms["Form1"]; } catch { }
       if (DesignMode)
       {

@@ -42,7 +42,6 @@ namespace TractionConfiguration
         public Ctltable3d()
         {
             if (!DesignMode) InitializeComponent();
-            AutoScaleDimensions = new SizeF(6, 13);
             
             try
             {
