@@ -30,6 +30,7 @@ namespace TractionConfiguration
 			LastDataRow.MPHs = parent.serialCom.MphRate.ToString();
 			LastDataRow.RPMs = parent.serialCom.RPMsec.ToString();
 			LastDataRow.Accel = parent.serialCom.GetAccel().ToString();
+			LastDataRow.Trim = parent.serialCom.GetTrim().ToString();
 		}
 
 		public string TopLabel { get { return lblMPH.Text; } set { lblMPH.Text = "Speed (MPH)"; } }

@@ -363,8 +363,8 @@ namespace TractionConfiguration
             dataTimerLog.Stop();
 
 
-            var path = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\" +
-              DateTime.Now.ToString("yyyyMMddHHmmss") + ".csv";
+            var path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal),
+              DateTime.Now.ToString("yyyyMMddHHmmss") + ".csv");
 
             GenerateCsv(path, logFileData);
 
@@ -457,10 +457,16 @@ namespace TractionConfiguration
         {
             var folderPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 
-            new Process
-            {
-                StartInfo = new ProcessStartInfo(folderPath)
-            }.Start();
+            OpenWithSystem(folderPath);
+        }
+
+        // Hands a file, folder or address to the system's opener (xdg-open where Mono runs on Unix).
+        private static void OpenWithSystem(string target)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start("xdg-open", "\"" + target + "\"");
+            else
+                Process.Start(target);
         }
 
         private void saveSettingsToolStripMenuItem_Click(object sender, EventArgs e)
@@ -559,8 +565,8 @@ namespace TractionConfiguration
 
         private void helpToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            Process.Start(System.Windows.Forms.Application.StartupPath + @"\resources\tcs_manual.pdf");
-            Process.Start(@"https://downloads.example/files/TCS_Manual.pdf");
+            OpenWithSystem(Path.Combine(System.Windows.Forms.Application.StartupPath, "resources", "tcs_manual.pdf"));
+            OpenWithSystem(@"https://downloads.example/files/TCS_Manual.pdf");
         }
 
         private void btnBoost_Click(object sender, EventArgs e)

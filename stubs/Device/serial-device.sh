@@ -12,4 +12,5 @@ device=$here/bin/Debug/net48/Device.exe
 [ "$here/ttyshim.so" -nt "$here/ttyshim.c" ] || gcc -shared -fPIC -o "$here/ttyshim.so" "$here/ttyshim.c" -ldl
 [ -f "$device" ] || dotnet build "$here/Device.csproj" -v q -nologo >&2
 [ "${BUILD_ONLY:-}" = 1 ] && exit 0
+rm -f "$port"
 exec socat pty,raw,echo=0,link="$port",ignoreeof EXEC:"mono $device $frames"

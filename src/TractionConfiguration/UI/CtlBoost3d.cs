@@ -612,6 +612,7 @@ namespace TractionConfiguration
       DataStructure.LastDataRow.MPHs = parent.serialCom.MphRate.ToString() ?? "";
       DataStructure.LastDataRow.RPMs = parent.serialCom.RPMsec.ToString() ?? "";
       DataStructure.LastDataRow.Accel = parent.serialCom.GetAccel().ToString() ?? "";
+      DataStructure.LastDataRow.Trim = parent.serialCom.GetTrim().ToString();
 
     }
 
@@ -1523,6 +1524,7 @@ namespace TractionConfiguration
       dataGridViewCellStyle7.WrapMode = DataGridViewTriState.False;
       this.dataGrid3d.DefaultCellStyle = dataGridViewCellStyle7;
       this.dataGrid3d.EditMode = DataGridViewEditMode.EditProgrammatically;
+      this.dataGrid3d.ReadOnly = true;
       this.dataGrid3d.Enabled = false;
       this.dataGrid3d.GridColor = Color.FromArgb(64, 64, 64);
       this.dataGrid3d.Location = new Point(161, 171);

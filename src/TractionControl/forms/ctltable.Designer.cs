@@ -231,6 +231,7 @@ namespace TractionConfiguration
             dataGridViewCellStyle7.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
             this.dataGrid3d.DefaultCellStyle = dataGridViewCellStyle7;
             this.dataGrid3d.EditMode = System.Windows.Forms.DataGridViewEditMode.EditProgrammatically;
+            this.dataGrid3d.ReadOnly = true;
             this.dataGrid3d.GridColor = System.Drawing.Color.FromArgb(64, 64, 64);
             this.dataGrid3d.Location = new System.Drawing.Point(178, 216);
             this.dataGrid3d.Margin = new System.Windows.Forms.Padding(12);

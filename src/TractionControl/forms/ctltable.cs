@@ -648,6 +648,7 @@ namespace TractionConfiguration
             LastDataRow.MPHs = parent.serialCom.MphRate.ToString();
             LastDataRow.RPMs = parent.serialCom.RPMsec.ToString();
             LastDataRow.Accel = parent.serialCom.GetAccel().ToString();
+            LastDataRow.Trim = parent.serialCom.GetTrim().ToString();
 
 
         }

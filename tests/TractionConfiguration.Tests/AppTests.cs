@@ -1,0 +1,219 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Newtonsoft.Json;
+using TractionConfiguration.DataStructure;
+using TractionConfiguration.Properties;
+using Xunit;
+
+namespace TractionConfiguration.Tests
+{
+    [Collection("app")]
+    public class AppTests
+    {
+        private readonly AppFixture app;
+        private Form1 Form => app.Form;
+
+        public AppTests(AppFixture app)
+        {
+            this.app = app;
+            Ui.Run(app.Connect);
+        }
+
+        private Ctltable3d Open3dTable()
+        {
+            Form.btnTractionTable_Click(null, null);
+            var ctl = Form.frmtraction3D.ctl3DTable1;
+            Assert.True(Ui.PumpUntil(() => ctl.IsDataLoaded));
+            return ctl;
+        }
+
+        [Fact]
+        public void Start_ShowsTheMainWindow()
+        {
+            Ui.Run(() =>
+            {
+                Assert.Equal("QX Traction Control [V-1.2]", Form.Text);
+                var buttons = Form.Controls.OfType<ToolStrip>().SelectMany(t => t.Items.Cast<ToolStripItem>()).Select(i => i.Text).ToList();
+                Assert.Contains("Traction Table", buttons);
+                Assert.Contains("Boost Control", buttons);
+                Assert.Contains("Log", buttons);
+                Assert.Contains("1/4 Mile Stats", buttons);
+            });
+        }
+
+        [Fact]
+        public void PickingThePort_ConnectsAndShowsLiveValues()
+        {
+            Ui.Run(() =>
+            {
+                var status = Ui.Get<Label>(Form, "lblconnStat");
+                Assert.True(Ui.PumpUntil(() => status.Text == "Connected" && Form.serialCom.GetRPM() >= 5000));
+                Assert.Equal(AppFixture.Port, Settings.Default.COMPort);
+                Assert.Contains(" RPM", Ui.Get<ToolStripStatusLabel>(Form, "lblRPM").Text);
+                Assert.StartsWith(Form1.rearWh + "06", Form.lblMPH.Text);
+            });
+        }
+
+        [Fact]
+        public void SavedPort_IsConnectedAtTheNextStart()
+        {
+            Ui.Run(() =>
+            {
+                Settings.Default.COMPort = AppFixture.Port;
+                Settings.Default.CleanShutDown = true;
+                Settings.Default.Save();
+                var next = new Form1();
+                Assert.Equal(AppFixture.Port, next.COMPort);
+                Assert.True(next.serialCom.port.IsOpen);
+                next.serialCom.Close();
+                next.Dispose();
+            });
+        }
+
+        [Fact]
+        public void TractionTable_IsReadFromTheDeviceIntoThe3dForm()
+        {
+            Ui.Run(() =>
+            {
+                var settings = new TractionSettings { MinRpm = 6000 };
+                settings.tractionTable.mapTable[1, 2] = 33;
+                Form.serialCom.SendSettingsSerial(0, settings);
+                Form.serialCom.SendSettingsSerial(1, settings);
+
+                var ctl = Open3dTable();
+                Assert.Equal("33", ctl.dataGrid3d[2, 1].Value.ToString());
+                Assert.Equal(6000m, Ui.Get<NumericUpDown>(ctl, "nmMinRPM").Value);
+            });
+        }
+
+        [Fact]
+        public void EditingThe3dTable_SendsItAndClampsCellsTo0To100()
+        {
+            Ui.Run(() =>
+            {
+                var ctl = Open3dTable();
+                var before = app.ReadBack().tractionTable.mapTable[4, 5];
+                ctl.dataGrid3d.CurrentCell = ctl.dataGrid3d[5, 4];
+                Ui.Call(ctl, "btnUp_Click", null, null);
+                Assert.Equal(before + 1, app.ReadBack().tractionTable.mapTable[4, 5]);
+
+                ctl.dataGrid3d[0, 0].Value = 150;
+                ctl.dataGrid3d[1, 0].Value = -5;
+                ctl.EndEdit();
+                var table = app.ReadBack().tractionTable.mapTable;
+                Assert.Equal(100, table[0, 0]);
+                Assert.Equal(0, table[0, 1]);
+            });
+        }
+
+        [Fact]
+        public void TractionSettingsOnThe3dForm_AreSentAsGeneralSettings()
+        {
+            Ui.Run(() =>
+            {
+                var ctl = Open3dTable();
+                Ui.Get<NumericUpDown>(ctl, "nmMinRPM").Value = 5500;
+                Ui.Call(Form.frmtraction3D, "useOutputAsICMOutToolStripMenuItem_Click", null, null);
+                var read = app.ReadBack();
+                Assert.Equal(5500, read.MinRpm);
+                Assert.Equal(OutputMode.ASICM, read.OutputMode);
+            });
+        }
+
+        [Fact]
+        public void DragMode_OpensThe2dFormAndSendsItsTable()
+        {
+            Ui.Run(() =>
+            {
+                Form1.TractionSettings.ControlMode = 1;
+                Form.SendSettingsSerial();
+                Form.btnTractionTable_Click(null, null);
+                var ctl = Form.frmtraction2D.ctltable2d1;
+                Assert.True(Ui.PumpUntil(() => ctl.IsDataLoaded));
+                Ui.Get<DataGridView>(ctl, "dataGridBottom")[3, 0].Value = 6400;
+                ctl.EndEdit();
+                var read = app.ReadBack();
+                Form1.TractionSettings.ControlMode = 0;
+                Form.SendSettingsSerial();
+                Assert.Equal(6400, read.tractionTable2d.mapTable[0, 3]);
+            });
+        }
+
+        [Fact]
+        public void BoostControl_SendsItsTableAndPwmSettings()
+        {
+            Ui.Run(() =>
+            {
+                Ui.Call(Form, "btnBoost_Click", null, null);
+                var ctl = Form.frmboost.ctlBoost1;
+                Assert.True(Ui.PumpUntil(() => ctl.IsDataLoaded));
+                ctl.dataGrid3d[1, 2].Value = 60;
+                ctl.EndEdit();
+                ctl.nmWGFrequency.Value = 25;
+                var read = app.ReadBack();
+                Assert.Equal(60, read.boostTable3d.mapTable[2, 1]);
+                Assert.Equal(25, read.boostPWMHz);
+            });
+        }
+
+        [Fact]
+        public void ShiftPoints_AreSentWithUpdateMode3()
+        {
+            Ui.Run(() =>
+            {
+                var form = new frmShiftPoints(Form);
+                form.Show();
+                form.dataGridShift[0, 0].Value = 45;
+                form.dataGridShift[2, 3].Value = 7100;
+                form.btnUpload_Click(null, null);
+                var read = app.ReadBack();
+                form.Dispose();
+                Assert.Equal(45, read.shiftPoint1);
+                Assert.Equal(7100, read.shiftPointRPM4);
+            });
+        }
+
+        [Fact]
+        public void EnableTrimPot_SendsTheSettingAndShowsTheTrim()
+        {
+            Ui.Run(() =>
+            {
+                Form.enableTrimPotToolStripMenuItem.Checked = true;
+                Form.enableTrimPotToolStripMenuItem_Click(null, null);
+                Assert.Equal(1, app.ReadBack().TrimPotEnabled);
+                Form.enableTrimPotToolStripMenuItem.Checked = false;
+                Form.enableTrimPotToolStripMenuItem_Click(null, null);
+                Assert.Equal(0, app.ReadBack().TrimPotEnabled);
+                Assert.False(Form.lblTrim.Visible);
+            });
+        }
+
+        [Fact]
+        public void ClearSettings_SendsTheFactorySettingsInAllBlocks()
+        {
+            Ui.Run(() =>
+            {
+                var changed = new TractionSettings { MinRpm = 7000, shiftPoint2 = 55 };
+                changed.boostTable3d.mapTable[0, 0] = 9;
+                for (int mode = 0; mode <= 4; mode++) Form.serialCom.SendSettingsSerial(mode, changed);
+
+                var answer = new Timer { Interval = 200 };
+                answer.Tick += (s, e) =>
+                {
+                    var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Clear settings");
+                    var yes = box?.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
+                    if (yes == null) return;
+                    answer.Stop();
+                    yes.PerformClick();
+                };
+                answer.Start();
+                Ui.Call(Form, "clearSettingsToolStripMenuItem_Click", null, null);
+                answer.Dispose();
+
+                Assert.Equal(JsonConvert.SerializeObject(new TractionSettings()), JsonConvert.SerializeObject(app.ReadBack()));
+            });
+        }
+    }
+}
