@@ -524,7 +524,7 @@ namespace TractionConfiguration
         {
             Settings.Default.CleanShutDown = true;
             Settings.Default.Save();
-            Application.Exit();
+            if (e.CloseReason != CloseReason.ApplicationExitCall) Application.Exit();
         }
 
         private void Show3DTable()

@@ -57,7 +57,7 @@ namespace Zzzz
         {
             base.OnMouseDown(e);
             int d1 = Math.Abs(e.X - ToPixel(rangeMinimum)), d2 = Math.Abs(e.X - ToPixel(rangeMaximum));
-            dragging = d1 <= d2 ? 1 : 2;
+            dragging = d1 < d2 || (d1 == d2 && e.X < ToPixel(rangeMinimum)) ? 1 : 2;
             OnMouseMove(e);
         }
 

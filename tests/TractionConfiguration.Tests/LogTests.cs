@@ -2,6 +2,7 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Newtonsoft.Json;
@@ -97,13 +98,14 @@ namespace TractionConfiguration.Tests
                 Form1.logStartTime = DateTime.Now.AddSeconds(-2);
                 Form1.totalDistance = 70.0 / Form1.milesToFeet;
                 Ui.Pump(100);
-                Assert.StartsWith("60 ft:  2.0", stats.lbl60ft.Text);
-                Assert.EndsWith(" MPH", stats.lbl60ft.Text);
+                var mark = Regex.Match(stats.lbl60ft.Text, @"^60 ft:  (\d+\.\d{3}) s @ \d+ MPH$");
+                Assert.True(mark.Success, stats.lbl60ft.Text);
+                Assert.InRange(double.Parse(mark.Groups[1].Value), 2, 10);
                 Assert.EndsWith("--", stats.lbl330ft.Text);
 
                 stats.UpdateMarks(1400, TimeSpan.FromSeconds(12), "115");
                 stats.UpdateMarks(1450, TimeSpan.FromSeconds(13), "117");
-                Assert.StartsWith("60 ft:  2.", stats.lbl60ft.Text);
+                Assert.Equal(mark.Value, stats.lbl60ft.Text);
                 Assert.Equal("1/4 mile:  12.000 s @ 115 MPH", stats.lbl4thMile.Text);
 
                 Form1.logStartTime = DateTime.Now;

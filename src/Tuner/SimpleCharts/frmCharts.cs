@@ -91,6 +91,7 @@ namespace TractionConfiguration
 
         private void frmCharts_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason != CloseReason.UserClosing) return;
             e.Cancel = true;
             Hide();
         }
