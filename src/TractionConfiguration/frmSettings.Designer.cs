@@ -61,7 +61,7 @@ namespace TractionConfiguration
             this.chkRWD.Name = "chkRWD";
             this.chkRWD.Size = new System.Drawing.Size(256, 20);
             this.chkRWD.TabIndex = 2;
-            this.chkRWD.Text = "Rear wheel drive (driven wheels at the rear)";
+            this.chkRWD.Text = "Rear wheel drive";
             this.chkRWD.CheckedChanged += new System.EventHandler(this.chkRWD_CheckedChanged);
             // 
             // frmSettings

@@ -37,14 +37,22 @@ namespace TractionConfiguration.Tests
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
         }
 
+        // Runs the message loop (a modal one: DoEvents may not return while live data keeps the queue busy)
+        // until the condition holds or the time is up.
         public static bool PumpUntil(Func<bool> condition, int milliseconds = 5000)
         {
             var end = DateTime.Now.AddMilliseconds(milliseconds);
-            while (DateTime.Now < end)
+            using (var loop = new Form { ShowInTaskbar = false, StartPosition = FormStartPosition.Manual, Location = new System.Drawing.Point(-100, -100), Size = new System.Drawing.Size(1, 1) })
+            using (var timer = new System.Windows.Forms.Timer { Interval = 10 })
             {
-                Application.DoEvents();
-                if (condition()) return true;
-                Thread.Sleep(5);
+                timer.Tick += (s, e) =>
+                {
+                    if (!condition() && DateTime.Now < end) return;
+                    timer.Stop();
+                    loop.Close();
+                };
+                loop.Shown += (s, e) => timer.Start();
+                loop.ShowDialog();
             }
             return condition();
         }

@@ -42,6 +42,7 @@ namespace TractionConfiguration.DataStructure
             boostTable3d = new Table3d();
             tractionTable2d = new Table2d();
             boostTable = new Table2d();
+            for (int j = 0; j < Table3d.Cols; j++) boostTable3d.mapCols[j] = (short)(1000 + j * 500); // RPM
         }
     }
 }
