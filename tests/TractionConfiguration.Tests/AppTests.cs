@@ -10,16 +10,9 @@ using Xunit;
 namespace TractionConfiguration.Tests
 {
     [Collection("app")]
-    public class AppTests
+    public class AppTests : AppTestBase
     {
-        private readonly AppFixture app;
-        private Form1 Form => app.Form;
-
-        public AppTests(AppFixture app)
-        {
-            this.app = app;
-            Ui.Run(app.Connect);
-        }
+        public AppTests(AppFixture app) : base(app) { }
 
         private Ctltable3d Open3dTable()
         {

@@ -14,16 +14,9 @@ using Xunit;
 namespace TractionConfiguration.Tests
 {
     [Collection("app")]
-    public class LogTests
+    public class LogTests : AppTestBase
     {
-        private readonly AppFixture app;
-        private Form1 Form => app.Form;
-
-        public LogTests(AppFixture app)
-        {
-            this.app = app;
-            Ui.Run(app.Connect);
-        }
+        public LogTests(AppFixture app) : base(app) { }
 
         [Fact]
         public void LogChart_DrawsEverySeries_RangeBarZoomsAndPauses_SwitchesAreKept()

@@ -141,6 +141,19 @@ namespace TractionConfiguration.Tests
         public void Dispose() => Device.Dispose();
     }
 
+    // Tests of the running program, connected to the stand-in through the port box.
+    public abstract class AppTestBase
+    {
+        protected readonly AppFixture app;
+        protected Form1 Form => app.Form;
+
+        protected AppTestBase(AppFixture app)
+        {
+            this.app = app;
+            Ui.Run(app.Connect);
+        }
+    }
+
     [CollectionDefinition("app")]
     public class AppCollection : ICollectionFixture<AppFixture> { }
 }
