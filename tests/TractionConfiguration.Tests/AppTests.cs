@@ -116,6 +116,26 @@ namespace TractionConfiguration.Tests
         }
 
         [Fact]
+        public void TyreSizeLink_SendsTheDiameterAsAGeneralSetting()
+        {
+            Ui.Run(() =>
+            {
+                var ctl = Open3dTable();
+                Ui.AnswerDialog(form =>
+                {
+                    if (!(form is frmTyreSize tyre)) return false;
+                    tyre.nmWidth.Value = 255;
+                    tyre.nmRatio.Value = 35;
+                    tyre.nmHeight.Value = 18;
+                    tyre.Close();
+                    return true;
+                });
+                Ui.Call(ctl, "linkLabelTyreSize_LinkClicked", null, null);
+                Assert.Equal(25.03, app.ReadBack().wheelSize);
+            });
+        }
+
+        [Fact]
         public void DragMode_OpensThe2dFormAndSendsItsTable()
         {
             Ui.Run(() =>
@@ -192,18 +212,13 @@ namespace TractionConfiguration.Tests
                 changed.boostTable3d.mapTable[0, 0] = 9;
                 for (int mode = 0; mode <= 4; mode++) Form.serialCom.SendSettingsSerial(mode, changed);
 
-                var answer = new Timer { Interval = 200 };
-                answer.Tick += (s, e) =>
+                Ui.AnswerDialog(box =>
                 {
-                    var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Text == "Clear settings");
-                    var yes = box?.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
-                    if (yes == null) return;
-                    answer.Stop();
-                    yes.PerformClick();
-                };
-                answer.Start();
+                    var yes = box.Text != "Clear settings" ? null : box.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
+                    yes?.PerformClick();
+                    return yes != null;
+                });
                 Ui.Call(Form, "clearSettingsToolStripMenuItem_Click", null, null);
-                answer.Dispose();
 
                 Assert.Equal(JsonConvert.SerializeObject(new TractionSettings()), JsonConvert.SerializeObject(app.ReadBack()));
             });

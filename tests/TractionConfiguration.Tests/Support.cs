@@ -2,6 +2,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
@@ -58,6 +59,19 @@ namespace TractionConfiguration.Tests
         }
 
         public static void Pump(int milliseconds) => PumpUntil(() => false, milliseconds);
+
+        // Answers the next modal dialog the program opens: the handler gets each open form until it takes one.
+        public static void AnswerDialog(Func<Form, bool> handler)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                if (!Application.OpenForms.Cast<Form>().ToList().Any(handler)) return;
+                timer.Stop();
+                timer.Dispose();
+            };
+            timer.Start();
+        }
 
         public static T Get<T>(object target, string field) =>
             (T)target.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(target);

@@ -887,6 +887,7 @@ namespace TractionConfiguration
 
       Form1.TractionSettings.wheelSize = (double)opencirc;
       timerUpload.Enabled = true;
+      if (IsDataLoaded) parent.serialCom.SendSettingsSerial(eemap.TABLE_3, Form1.TractionSettings, "QUICK_SETTINGS|");
       linkLabelTyreSize.Text = opencirc.ToString() + " in";
     }
 
@@ -910,6 +911,7 @@ namespace TractionConfiguration
 
       Form1.TractionSettings.wheelSizeRear = (double)opencirc;
       timerUpload.Enabled = true;
+      if (IsDataLoaded) parent.serialCom.SendSettingsSerial(eemap.TABLE_3, Form1.TractionSettings, "QUICK_SETTINGS|");
       linkLabelTyreSizeRear.Text = opencirc.ToString() + " in";
     }
 

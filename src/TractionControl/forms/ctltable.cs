@@ -912,6 +912,7 @@ namespace TractionConfiguration
             var total = Math.Round(widthForm.nmWidth.Value / 25.4m * (widthForm.nmRatio.Value / 100m) * 2 + widthForm.nmHeight.Value,2);
             Form1.TractionSettings.wheelSize = (double)total;
             timerUpload.Enabled = true;
+            if (IsDataLoaded) parent.serialCom.SendSettingsSerial(0, Form1.TractionSettings, "QUICK_SETTINGS|");
             linkLabelTyreSize.Text = total.ToString() + " in";
         }
 
@@ -935,6 +936,7 @@ namespace TractionConfiguration
             var total = Math.Round(widthForm.nmWidth.Value / 25.4m * (widthForm.nmRatio.Value / 100m) * 2 + widthForm.nmHeight.Value, 2);
             Form1.TractionSettings.wheelSizeRear = (double)total;
             timerUpload.Enabled = true;
+            if (IsDataLoaded) parent.serialCom.SendSettingsSerial(0, Form1.TractionSettings, "QUICK_SETTINGS|");
             linkLabelTyreSizeRear.Text = total.ToString() + " in";
         }
 
