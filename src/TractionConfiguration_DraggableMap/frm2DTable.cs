@@ -144,7 +144,7 @@ namespace TractionConfiguration
             { 
                 Form1.TractionSettings.RetardEnabled = 0; 
             }
-            ctltable2d1.EndEdit();
+            parent.SendSettingsSerial();
         }
 
         private void standardToolStripMenuItem_Click(object sender, EventArgs e)

@@ -147,10 +147,23 @@ namespace TractionConfiguration.Tests
                 Assert.True(Ui.PumpUntil(() => ctl.IsDataLoaded));
                 Ui.Get<DataGridView>(ctl, "dataGridBottom")[3, 0].Value = 6400;
                 ctl.EndEdit();
+
+                var warnings = 0;
+                Ui.AnswerDialog(box =>
+                {
+                    var yes = box.Text != "WARNING!!" ? null : box.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
+                    yes?.PerformClick();
+                    return yes != null && ++warnings == 2;
+                });
+                Form.frmtraction2D.enableRetardToolStripMenuItem.Checked = true;
+                Ui.Call(Form.frmtraction2D, "enableRetardToolStripMenuItem_Click", null, null);
+
                 var read = app.ReadBack();
                 Form1.TractionSettings.ControlMode = 0;
+                Form1.TractionSettings.RetardEnabled = 0;
                 Form.SendSettingsSerial();
                 Assert.Equal(6400, read.tractionTable2d.mapTable[0, 3]);
+                Assert.Equal(1, read.RetardEnabled);
             });
         }
 
