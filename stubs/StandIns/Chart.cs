@@ -74,11 +74,17 @@ namespace System.Windows.Forms.DataVisualization.Charting
             double xMin = area.AxisX.ViewMinimum, xMax = area.AxisX.ViewMaximum;
             if (!(xMax > xMin)) return;
             int legendY = plot.Top;
-            foreach (var series in Series.Where(s => s.Enabled && s.Points.Count > 0))
+            var shown = Series.Where(s => s.Enabled && s.Points.Count > 0).ToList();
+            // Y range of each axis, over the points of the series drawn on it
+            var yRange = shown.GroupBy(s => s.YAxisType).ToDictionary(g => g.Key, g =>
             {
-                var axisSeries = Series.Where(s => s.Enabled && s.YAxisType == series.YAxisType).SelectMany(s => s.Points).ToList();
-                double yMin = axisSeries.Min(p => p.YValues[0]), yMax = axisSeries.Max(p => p.YValues[0]);
-                if (yMax <= yMin) yMax = yMin + 1;
+                var ys = g.SelectMany(s => s.Points).Select(p => p.YValues[0]).ToList();
+                double min = ys.Min(), max = ys.Max();
+                return (min, max: max > min ? max : min + 1);
+            });
+            foreach (var series in shown)
+            {
+                var (yMin, yMax) = yRange[series.YAxisType];
                 var pts = series.Points.Where(p => p.XValue >= xMin && p.XValue <= xMax)
                     .Select(p => new PointF(
                         (float)(plot.Left + (p.XValue - xMin) * plot.Width / (xMax - xMin)),
