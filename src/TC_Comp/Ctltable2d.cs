@@ -197,12 +197,12 @@ namespace TractionConfiguration
 				int i = int.Parse(dataGridBottom.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString());
 				if (i > 32767)
 				{
-					dataGridBottom.CancelEdit();
+					dataGridBottom.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = _table2d.mapTable[e.RowIndex, e.ColumnIndex];
 				}
 			}
 			catch
 			{
-				dataGridBottom.CancelEdit();
+				dataGridBottom.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = _table2d.mapTable[e.RowIndex, e.ColumnIndex];
 			}
 			EndEdit();
 			EnableReadWriteButtons();
@@ -587,13 +587,14 @@ namespace TractionConfiguration
 					}
 				}
 				double mid = ((low + hi) / 2);
-				double step = (hi - low) / cellQty;
+				double step = (hi - low) / (cellQty - 1);
 				int c = 0;
+				int first = dataGridTop.SelectedCells.Cast<DataGridViewCell>().Min(cell => cell.ColumnIndex);
 				foreach (DataGridViewCell cell in dataGridTop.SelectedCells)
 				{
 					if (Convert.ToDouble(cell.Value) > low && Convert.ToDouble(cell.Value) < hi)
 					{
-						dataGridTop.Rows[0].Cells[c].Value = Math.Round((c * step) / 100) * 100;
+						dataGridTop.Rows[0].Cells[cell.ColumnIndex].Value = Math.Round(low + (cell.ColumnIndex - first) * step);
 					}
 					c++;
 				}
@@ -935,26 +936,26 @@ namespace TractionConfiguration
 
 			if ((IndexOfLastRow - IndexOfFirstRow) >= 2)
 			{
-				slope = float.Parse(dataGridBottom[IndexOfLastCol, IndexOfLastRow].Value.ToString())
-					- float.Parse(dataGridBottom[IndexOfLastCol, IndexOfFirstRow].Value.ToString());
-				intercept = float.Parse(dataGridBottom[IndexOfLastCol, IndexOfFirstRow].Value.ToString()) - (slope * 1);
+				slope = (float.Parse(dataGridBottom[IndexOfLastCol, IndexOfLastRow].Value.ToString())
+					- float.Parse(dataGridBottom[IndexOfLastCol, IndexOfFirstRow].Value.ToString())) / (IndexOfLastRow - IndexOfFirstRow);
+				intercept = float.Parse(dataGridBottom[IndexOfLastCol, IndexOfFirstRow].Value.ToString()) - (slope * IndexOfFirstRow);
 
 				for (byte j = (byte)(IndexOfFirstRow + 1); j < IndexOfLastRow; j++)
 				{
-					var value = (slope * 1) + intercept;
+					var value = (slope * j) + intercept;
 					dataGridBottom[IndexOfLastCol, j].Value = Math.Round(value, 0);
 				}
 
 
 				if (IndexOfLastCol < IndexOfLastCell)
 				{
-					slope = float.Parse(dataGridBottom[IndexOfLastCell, IndexOfLastRow].Value.ToString())
-											- float.Parse(dataGridBottom[IndexOfLastCell, IndexOfFirstRow].Value.ToString());
-					intercept = float.Parse(dataGridBottom[IndexOfLastCell, IndexOfFirstRow].Value.ToString()) - (slope * 1);
+					slope = (float.Parse(dataGridBottom[IndexOfLastCell, IndexOfLastRow].Value.ToString())
+											- float.Parse(dataGridBottom[IndexOfLastCell, IndexOfFirstRow].Value.ToString())) / (IndexOfLastRow - IndexOfFirstRow);
+					intercept = float.Parse(dataGridBottom[IndexOfLastCell, IndexOfFirstRow].Value.ToString()) - (slope * IndexOfFirstRow);
 
 					for (byte j = (byte)(IndexOfFirstRow + 1); j < IndexOfLastRow; j++)
 					{
-						var value = (slope * 1) + intercept;
+						var value = (slope * j) + intercept;
 						dataGridBottom[IndexOfLastCell, j].Value = Math.Round(value, 0);
 					}
 				}
@@ -994,12 +995,12 @@ namespace TractionConfiguration
 			for (int i = IndexOfLastCol; i <= IndexOfLastCell; i++)
 			{
 				slope = (float.Parse(dataGridBottom[i, IndexOfLastRow].Value.ToString())
-					- float.Parse(dataGridBottom[i, IndexOfFirstRow].Value.ToString())) / (1 - 0);
-				intercept = float.Parse(dataGridBottom[i, IndexOfFirstRow].Value.ToString()) - (slope * 1);
+					- float.Parse(dataGridBottom[i, IndexOfFirstRow].Value.ToString())) / (IndexOfLastRow - IndexOfFirstRow);
+				intercept = float.Parse(dataGridBottom[i, IndexOfFirstRow].Value.ToString()) - (slope * IndexOfFirstRow);
 				for (int j = IndexOfFirstRow + 1; j < IndexOfLastRow; j++)
 				{
-					var value = (slope * 1) + intercept;
-					dataGridBottom[i, j].Value = Math.Round(value, 1);
+					var value = (slope * j) + intercept;
+					dataGridBottom[i, j].Value = Math.Round(value, 0);
 				}
 			}
 		}
@@ -1028,7 +1029,7 @@ namespace TractionConfiguration
 				{
 					var value = (slope * float.Parse(dataGridTop.Rows[0].Cells[j].Value.ToString())) + intercept;
 
-					dataGridBottom[j, i].Value = Math.Round(value, 1);
+					dataGridBottom[j, i].Value = Math.Round(value, 0);
 				}
 
 			}

@@ -135,10 +135,11 @@ namespace TractionConfiguration
                         ctltable2d1.pnlRetard.Visible = true;
                         Form1.TractionSettings.RetardEnabled = 1;
                     }
+                    else enableRetardToolStripMenuItem.Checked = false;
                 }
 
                     
-                else return;
+                else { enableRetardToolStripMenuItem.Checked = false; return; }
             }
             else 
             { 

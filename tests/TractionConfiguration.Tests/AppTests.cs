@@ -22,6 +22,26 @@ namespace TractionConfiguration.Tests
             return ctl;
         }
 
+        // Selects the given cells of an axis grid and presses '\' on it.
+        private static void PressBackslash(Control ctl, string handler, DataGridView grid, params DataGridViewCell[] cells)
+        {
+            grid.ClearSelection();
+            foreach (var cell in cells) cell.Selected = true;
+            Ui.Call(ctl, handler, grid, new KeyPressEventArgs('\\'));
+        }
+
+        // Answers the retard warnings of a table form with the given buttons, in turn.
+        private static void AnswerWarnings(params string[] buttons)
+        {
+            var answered = 0;
+            Ui.AnswerDialog(box =>
+            {
+                var button = box.Text != "WARNING!!" ? null : box.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == buttons[answered]);
+                button?.PerformClick();
+                return button != null && ++answered == buttons.Length;
+            });
+        }
+
         [Fact]
         public void Start_ShowsTheMainWindow()
         {
@@ -98,6 +118,39 @@ namespace TractionConfiguration.Tests
                 var table = app.ReadBack().tractionTable.mapTable;
                 Assert.Equal(100, table[0, 0]);
                 Assert.Equal(0, table[0, 1]);
+
+                // text that is no number is put back to the cell's last value
+                ctl.dataGrid3d[3, 2].Value = "abc";
+                Ui.Call(ctl, "dataGrid3d_CellEndEdit", ctl.dataGrid3d, new DataGridViewCellEventArgs(3, 2));
+                Assert.Equal(table[2, 3].ToString(), ctl.dataGrid3d[3, 2].Value.ToString());
+            });
+        }
+
+        [Fact]
+        public void BackslashOnAnAxis_FillsTheSelectedCellsInBetweenLinearly()
+        {
+            Ui.Run(() =>
+            {
+                var ctl = Open3dTable();
+                var rows = ctl.dataGridRPMrows;
+                rows[0, 6].Value = 100;
+                PressBackslash(ctl, "dataGridRPMrows_KeyPress", rows, rows[0, 2], rows[0, 3], rows[0, 4], rows[0, 5], rows[0, 6]);
+                Assert.Equal(new short[] { 10, 20, 40, 60, 80, 100, 70 }, app.ReadBack().tractionTable.RPMrows.Skip(1).Take(7));
+
+                Ui.Call(Form, "btnBoost_Click", null, null);
+                var boost = Form.frmboost.ctlBoost1;
+                Assert.True(Ui.PumpUntil(() => boost.IsDataLoaded));
+                boost.dataGridRPMrows[0, 6].Value = 100;
+                PressBackslash(boost, "dataGridRPMrows_KeyPress", boost.dataGridRPMrows, boost.dataGridRPMrows[0, 2], boost.dataGridRPMrows[0, 3], boost.dataGridRPMrows[0, 4], boost.dataGridRPMrows[0, 5], boost.dataGridRPMrows[0, 6]);
+                var map = boost.dataGridMap;
+                map[6, 0].Value = 6000;
+                PressBackslash(boost, "dataGridMap_KeyPress", map, map[2, 0], map[3, 0], map[4, 0], map[5, 0], map[6, 0]);
+                var read = app.ReadBack().boostTable3d;
+                Assert.Equal(new short[] { 10, 20, 40, 60, 80, 100, 70 }, read.RPMrows.Skip(1).Take(7));
+                Assert.Equal(new short[] { 1500, 2000, 3000, 4000, 5000, 6000, 4500 }, read.mapCols.Skip(1).Take(7));
+
+                Form.serialCom.SendSettingsSerial(1, new TractionSettings());
+                Form.serialCom.SendSettingsSerial(4, new TractionSettings());
             });
         }
 
@@ -145,17 +198,35 @@ namespace TractionConfiguration.Tests
                 Form.btnTractionTable_Click(null, null);
                 var ctl = Form.frmtraction2D.ctltable2d1;
                 Assert.True(Ui.PumpUntil(() => ctl.IsDataLoaded));
-                Ui.Get<DataGridView>(ctl, "dataGridBottom")[3, 0].Value = 6400;
+                var bottom = Ui.Get<DataGridView>(ctl, "dataGridBottom");
+                bottom[3, 0].Value = 6400;
                 ctl.EndEdit();
 
-                var warnings = 0;
-                Ui.AnswerDialog(box =>
+                // typed text that is no number is put back to the cell's last value
+                bottom.CurrentCell = bottom[3, 0];
+                bottom.BeginEdit(true);
+                bottom.EditingControl.Text = "abc";
+                bottom.EndEdit();
+                Assert.Equal("6400", bottom[3, 0].Value.ToString());
+
+                // interpolating columns leaves whole numbers in the cells
+                bottom[10, 0].Value = 0;
+                bottom[14, 0].Value = 25;
+                bottom.ClearSelection();
+                for (int col = 10; col <= 14; col++) bottom[col, 0].Selected = true;
+                Ui.Call(ctl, "InterpolateColumns", null, null);
+                ctl.EndEdit();
+
+                var retard = Form.frmtraction2D.enableRetardToolStripMenuItem;
+                foreach (var answers in new[] { new[] { "No" }, new[] { "Yes", "No" } })
                 {
-                    var yes = box.Text != "WARNING!!" ? null : box.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Yes");
-                    yes?.PerformClick();
-                    return yes != null && ++warnings == 2;
-                });
-                Form.frmtraction2D.enableRetardToolStripMenuItem.Checked = true;
+                    AnswerWarnings(answers);
+                    retard.Checked = true;
+                    Ui.Call(Form.frmtraction2D, "enableRetardToolStripMenuItem_Click", null, null);
+                    Assert.False(retard.Checked, string.Join(",", answers));
+                }
+                AnswerWarnings("Yes", "Yes");
+                retard.Checked = true;
                 Ui.Call(Form.frmtraction2D, "enableRetardToolStripMenuItem_Click", null, null);
 
                 var read = app.ReadBack();
@@ -163,6 +234,7 @@ namespace TractionConfiguration.Tests
                 Form1.TractionSettings.RetardEnabled = 0;
                 Form.SendSettingsSerial();
                 Assert.Equal(6400, read.tractionTable2d.mapTable[0, 3]);
+                Assert.Equal(new short[] { 6, 12, 19 }, new[] { read.tractionTable2d.mapTable[0, 11], read.tractionTable2d.mapTable[0, 12], read.tractionTable2d.mapTable[0, 13] });
                 Assert.Equal(1, read.RetardEnabled);
             });
         }

@@ -190,12 +190,12 @@ namespace TractionConfiguration
         int val = int.Parse(dataGrid3d.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString());
         if (val > short.MaxValue)
         {
-          dataGrid3d.CancelEdit();
+          dataGrid3d.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = table3d.mapTable[e.RowIndex, e.ColumnIndex];
         }
       }
       catch
       {
-        dataGrid3d.CancelEdit();
+        dataGrid3d.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = table3d.mapTable[e.RowIndex, e.ColumnIndex];
       }
       dataGrid3d.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = Helpers.GetBackColorGradient(dataGrid3d.Rows[e.RowIndex].Cells[e.ColumnIndex].Value, 0, 100);
       EndEdit();
@@ -685,13 +685,14 @@ namespace TractionConfiguration
           if (Convert.ToInt32(cell.Value) < min) min = Convert.ToInt32(cell.Value);
         }
         double I0 = (min + max) / 2.0; //y-intercept
-        double Im = (max - min) / numCells;
+        double Im = (max - min) / (numCells - 1);
 
         int cnt = 0;
+        int top = dataGridRPMrows.SelectedCells.Cast<DataGridViewCell>().Min(cell => cell.RowIndex);
         foreach (DataGridViewCell cell in dataGridRPMrows.SelectedCells)
         {
           if (Convert.ToDouble(cell.Value) > min && Convert.ToDouble(cell.Value) < max)
-            dataGridRPMrows.Rows[cnt].Cells[0].Value = Math.Round((double)(cnt) * Im / 100.0) * 100;
+            dataGridRPMrows.Rows[cell.RowIndex].Cells[0].Value = Math.Round(min + (cell.RowIndex - top) * Im);
           cnt++;
         }
       }
@@ -722,13 +723,14 @@ namespace TractionConfiguration
           if (Convert.ToInt32(cell.Value) < min) min = Convert.ToInt32(cell.Value);
         }
         double I0 = (min + max) / 2.0; //y-intercept
-        double Im = (max - min) / numCells;
+        double Im = (max - min) / (numCells - 1);
 
         int cnt = 0;
+        int left = dataGridMap.SelectedCells.Cast<DataGridViewCell>().Min(cell => cell.ColumnIndex);
        foreach (DataGridViewCell cell in dataGridMap.SelectedCells)
         {
           if (Convert.ToDouble(cell.Value) > min && Convert.ToDouble(cell.Value) < max)
-            dataGridMap.Rows[0].Cells[cnt].Value = Math.Round((double)(cnt) * Im / 100.0) * 100;
+            dataGridMap.Rows[0].Cells[cell.ColumnIndex].Value = Math.Round((min + (cell.ColumnIndex - left) * Im) / 100.0) * 100;
           cnt++;
         }
       }

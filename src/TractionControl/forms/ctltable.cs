@@ -199,12 +199,12 @@ namespace TractionConfiguration
             {
                 if (int.Parse(dataGrid3d.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString()) > 32767)
                 {
-                    dataGrid3d.CancelEdit();
+                    dataGrid3d.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = table3d.mapTable[e.RowIndex, e.ColumnIndex];
                 }
             }
             catch
             {
-                dataGrid3d.CancelEdit();
+                dataGrid3d.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = table3d.mapTable[e.RowIndex, e.ColumnIndex];
             }
 
             dataGrid3d.Rows[e.RowIndex].Cells[e.ColumnIndex].Style.BackColor = Helpers.GetBackColorGradient(dataGrid3d.Rows[e.RowIndex].Cells[e.ColumnIndex].Value, 0, 100);
@@ -718,14 +718,15 @@ namespace TractionConfiguration
                     if (Convert.ToInt32(cell.Value) < min) min = Convert.ToInt32(cell.Value);
                 }
 
-                double inc = (max - min) / c;
+                double inc = (max - min) / (c - 1);
                 int index = 0;
+                int top = dataGridRPMrows.SelectedCells.Cast<DataGridViewCell>().Min(cell => cell.RowIndex);
 
                 foreach (DataGridViewCell cell in dataGridRPMrows.SelectedCells)
                 {
                     if (Convert.ToDouble(cell.Value) > min && Convert.ToDouble(cell.Value) < max)
                     {
-                        dataGridRPMrows.Rows[index].Cells[0].Value = (Math.Round((double)index * inc / 100) * 100);
+                        dataGridRPMrows.Rows[cell.RowIndex].Cells[0].Value = Math.Round(min + (cell.RowIndex - top) * inc);
                     }
                     index++;
 
@@ -756,14 +757,15 @@ namespace TractionConfiguration
                     if (Convert.ToInt32(cell.Value) < min) min = Convert.ToInt32(cell.Value);
                 }
 
-                double inc = (max - min) / c;
+                double inc = (max - min) / (c - 1);
                 int index = 0;
+                int left = dataGridMap.SelectedCells.Cast<DataGridViewCell>().Min(cell => cell.ColumnIndex);
 
                 foreach (DataGridViewCell cell in dataGridMap.SelectedCells)
                 {
                     if (Convert.ToDouble(cell.Value) > min && Convert.ToDouble(cell.Value) < max)
                     {
-                        dataGridMap.Rows[0].Cells[index].Value = Math.Round((double)index * inc / 100) * 100;
+                        dataGridMap.Rows[0].Cells[cell.ColumnIndex].Value = Math.Round(min + (cell.ColumnIndex - left) * inc);
                     }
 
                     index++;
