@@ -521,6 +521,10 @@ public class SerialCom
                     TractionConfiguration.Properties.Settings.Default.Save();
                 }
             }
+            catch (Exception ex)
+            {
+                // Other exceptions, such as the port in use by another program or the poisoned port
+            }
         }
 
         if (port.IsOpen)
@@ -567,7 +571,7 @@ public class SerialCom
                 string version = s.Substring(startIndex, endIndex - startIndex);
                 if (version != "")
                 {
-                    Version = double.Parse(version);
+                    Version = double.Parse(version, System.Globalization.CultureInfo.InvariantCulture);
                 }
             }
             catch { /* Damaged data */ }
@@ -586,7 +590,7 @@ public class SerialCom
 
                 try
                 {
-                    Slip = decimal.Parse(s.Substring(startIndex, endIndex - startIndex));
+                    Slip = decimal.Parse(s.Substring(startIndex, endIndex - startIndex), System.Globalization.CultureInfo.InvariantCulture);
                 }
                 catch { /* Damaged Skip */ }
             }
@@ -608,7 +612,7 @@ public class SerialCom
                 string value = s.Substring(startIndex, endIndex - startIndex);
                 if (value != "")
                 {
-                    decimal avg = decimal.Parse(value);
+                    decimal avg = decimal.Parse(value, System.Globalization.CultureInfo.InvariantCulture);
                     fwsArr.Enqueue(avg);
                     if (fwsArr.Count > 3) { fwsArr.Dequeue(); }
                     fwSpeed = fwsArr.Average();
@@ -627,7 +631,7 @@ public class SerialCom
                 if (endIndex != -1)
                 {
                     string str = s.Substring(startIndex, endIndex - startIndex);
-                    decimal value = decimal.Parse(str);
+                    decimal value = decimal.Parse(str, System.Globalization.CultureInfo.InvariantCulture);
                     RPMsec = (int)value;
                 }
             }
@@ -644,7 +648,7 @@ public class SerialCom
                 if (endIndex != -1)
                 {
                     string str = s.Substring(startIndex, endIndex - startIndex);
-                    decimal value = decimal.Parse(str);
+                    decimal value = decimal.Parse(str, System.Globalization.CultureInfo.InvariantCulture);
                     MphRate = (int)value;
                 }
             }
@@ -667,7 +671,7 @@ public class SerialCom
                 string str = s.Substring(startIndex, Math.Abs(endIndex - startIndex));
 
                 decimal value = TrueVSS;
-                value = decimal.Parse(str, System.Globalization.NumberStyles.AllowLeadingSign | System.Globalization.NumberStyles.AllowDecimalPoint);
+                value = decimal.Parse(str, System.Globalization.NumberStyles.AllowLeadingSign | System.Globalization.NumberStyles.AllowDecimalPoint, System.Globalization.CultureInfo.InvariantCulture);
                 vssArr.Enqueue(Math.Round(value, 2));
                 if (vssArr.Count > 3)
                 {
@@ -702,7 +706,7 @@ public class SerialCom
                 if (endIndex != -1)
                 {
                     string str = s.Substring(startIndex, Math.Abs(endIndex - startIndex));
-                    TractionDuty = (int)double.Parse(str, System.Globalization.NumberStyles.AllowLeadingSign | System.Globalization.NumberStyles.AllowDecimalPoint);
+                    TractionDuty = (int)double.Parse(str, System.Globalization.NumberStyles.AllowLeadingSign | System.Globalization.NumberStyles.AllowDecimalPoint, System.Globalization.CultureInfo.InvariantCulture);
                 }
             }
             catch { }
@@ -720,7 +724,7 @@ public class SerialCom
                 }
 
                 string str = s.Substring(startIndex, Math.Abs(endIndex - startIndex));
-                Accel = decimal.Parse(str, System.Globalization.NumberStyles.AllowLeadingSign | System.Globalization.NumberStyles.AllowDecimalPoint);
+                Accel = decimal.Parse(str, System.Globalization.NumberStyles.AllowLeadingSign | System.Globalization.NumberStyles.AllowDecimalPoint, System.Globalization.CultureInfo.InvariantCulture);
             }
             catch (Exception v)
             {
@@ -737,7 +741,7 @@ public class SerialCom
                 if (endIndex != -1)
                 {
                     string str = s.Substring(startIndex, Math.Abs(endIndex - startIndex));
-                    TrimKnob = int.Parse(str, System.Globalization.NumberStyles.AllowLeadingSign | System.Globalization.NumberStyles.AllowDecimalPoint);
+                    TrimKnob = int.Parse(str, System.Globalization.NumberStyles.AllowLeadingSign | System.Globalization.NumberStyles.AllowDecimalPoint, System.Globalization.CultureInfo.InvariantCulture);
                 }
 
             }
@@ -763,7 +767,7 @@ public class SerialCom
                 }
                 else
                 {
-                    TrimEnabled = int.Parse(str, System.Globalization.NumberStyles.AllowLeadingSign | System.Globalization.NumberStyles.AllowDecimalPoint);
+                    TrimEnabled = int.Parse(str, System.Globalization.NumberStyles.AllowLeadingSign | System.Globalization.NumberStyles.AllowDecimalPoint, System.Globalization.CultureInfo.InvariantCulture);
                 }
             }
             catch { }
@@ -804,7 +808,7 @@ public class SerialCom
                 string str = s.Substring(startIndex, Math.Abs(endIndex - startIndex));
                 if (str == "-1")
                 {
-                    TrimEnabled = 0;
+                    RPM = 0;
                 }
                 else
                 {
@@ -832,7 +836,7 @@ public class SerialCom
                 }
                 else
                 {
-                    WasteGateDuty = decimal.Parse(str);
+                    WasteGateDuty = decimal.Parse(str, System.Globalization.CultureInfo.InvariantCulture);
                 }
             }
             catch { }

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Threading;
 using Newtonsoft.Json;
 using TractionConfiguration.DataStructure;
@@ -82,6 +83,40 @@ namespace TractionConfiguration.Tests
                 Assert.Equal(0m, com.GetWasteGateDuty()); // WGD -1
                 Assert.Equal(0m, com.GetSlipPercent());   // damaged SLP skipped
                 Assert.Equal(0m, com.GetTrueVSS());       // damaged ABS skipped
+            }
+        }
+
+        [Fact]
+        public void LiveFrame_ReadsTheSameInACommaLocale_AndRpmMinusOneLeavesTheTrimFlag()
+        {
+            var frames = DeviceStandIn.Frames("VER1.3TSLP4.5TSSS30.7TTRE1TABS60.25TACC0.5TRPM-1T");
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                using (new DeviceStandIn("/dev/ttyUSB4", frames))
+                {
+                    var com = new SerialCom("/dev/ttyUSB4");
+                    var end = DateTime.Now.AddSeconds(5);
+                    while (com.GetSlipPercent() == 0 && DateTime.Now < end)
+                    {
+                        Thread.Sleep(150);
+                        com.ReadData();
+                    }
+                    com.Close();
+
+                    Assert.Equal(1.3, com.Version);
+                    Assert.Equal(4.5m, com.GetSlipPercent());
+                    Assert.Equal(31m, com.GetDrivenVSS());
+                    Assert.Equal(60m, com.GetTrueVSS());
+                    Assert.Equal(0.5m, com.GetAccel());
+                    Assert.Equal(1, com.TrimEnabled);
+                    Assert.Equal(0, com.GetRPM());
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
             }
         }
 
