@@ -350,7 +350,7 @@ namespace TractionConfiguration
 
         public void StartLog()
         {
-            if (frmtraction2D == null || frmtraction3D == null || !(frmtraction2D.Visible || frmtraction3D.Visible))
+            if ((frmtraction2D == null || !frmtraction2D.Visible) && (frmtraction3D == null || !frmtraction3D.Visible))
                 btnTractionTable_Click(null, null);
             logFileData.Clear();
             dataTimerLog.Start();
@@ -484,14 +484,14 @@ namespace TractionConfiguration
             TractionSettings = SettingsLoadSave.settings;
             if (TractionSettings.ControlMode == 0)  //3D grid
             {
-                if (frmtraction3D == null)
+                if (frmtraction3D == null || frmtraction3D.IsDisposed)
                     Instantiate3dForm();
 
                 frmtraction3D.ctl3DTable1.LoadSettings(false);
             }
             else //2D
             {
-                if (frmtraction2D == null)
+                if (frmtraction2D == null || frmtraction2D.IsDisposed)
                     Instantiate2dForm();
 
                 frmtraction2D.ctltable2d1.LoadSettings(false);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -52,11 +53,14 @@ namespace TractionConfiguration.Tests
             {
                 Form.btnTractionTable_Click(null, null);
                 Assert.True(Ui.PumpUntil(() => Form.frmtraction3D.ctl3DTable1.IsDataLoaded && Form.serialCom.Connected));
+                var table = Form.frmtraction3D;
+                Form.frmtraction2D = null; // as when the 2D form was never opened
                 var folder = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
                 var before = Directory.GetFiles(folder, "*.csv");
 
                 Ui.Call(Form, "startLogCtrlShiftRToolStripMenuItem_Click", null, null);
                 Assert.True(Form1.logStarted);
+                Assert.Same(table, Form.frmtraction3D); // the open table form is kept, not read again
                 Ui.Pump(1500);
                 Ui.Call(Form, "startLogCtrlShiftRToolStripMenuItem_Click", null, null);
                 Assert.False(Form1.logStarted);
@@ -123,6 +127,45 @@ namespace TractionConfiguration.Tests
             new SettingsLoadSave().LoadSettings(path, null, "");
             Assert.Equal(JsonConvert.SerializeObject(settings), JsonConvert.SerializeObject(SettingsLoadSave.settings));
         }
+
+        [Fact]
+        public void LoadingA2dFile_AfterThe3dFormReplacedThe2dForm_ShowsThe2dForm()
+        {
+            var settings = new TractionSettings { ControlMode = 1 };
+            settings.tractionTable2d.mapTable[0, 5] = 5900;
+            var path = Path.GetTempFileName();
+            SettingsLoadSave.WriteSettings(path, settings);
+
+            Ui.Run(() =>
+            {
+                LoadThroughTheMenu(path);
+                Form.btnTractionTable_Click(null, null); // the device is in 3D mode: the 3D form closes the 2D one
+                Assert.True(Form.frmtraction2D.IsDisposed);
+                LoadThroughTheMenu(path);
+                Assert.True(Form.frmtraction2D.Visible);
+                Assert.Equal("5900", Ui.Get<DataGridView>(Form.frmtraction2D.ctltable2d1, "dataGridBottom")[5, 0].Value.ToString());
+                Form.btnTractionTable_Click(null, null);
+            });
+        }
+
+        // File > Load, answering the open dialog with the given file.
+        private void LoadThroughTheMenu(string path)
+        {
+            Ui.AnswerDialog(dialog =>
+            {
+                var controls = Descendants(dialog).ToList();
+                var name = controls.OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+                var open = controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Open");
+                if (name == null || open == null) return false;
+                name.Text = path;
+                open.PerformClick();
+                return true;
+            });
+            Ui.Call(Form, "loadSettingsToolStripMenuItem_Click", null, null);
+        }
+
+        private static IEnumerable<Control> Descendants(Control parent) =>
+            parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c)));
 
         [Fact]
         public void Help_HandsTheManualToTheSystemOpener()
