@@ -152,7 +152,12 @@ namespace TractionConfiguration.Tests
             return settings;
         }
 
-        public void Dispose() => Device.Dispose();
+        // Disposes the window on its own thread: left to the finalizers at unload, its port box fails to draw.
+        public void Dispose()
+        {
+            Ui.Run(Form.Dispose);
+            Device.Dispose();
+        }
     }
 
     // Tests of the running program, connected to the stand-in through the port box.
