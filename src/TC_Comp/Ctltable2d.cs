@@ -588,7 +588,6 @@ namespace TractionConfiguration
 				}
 				double mid = ((low + hi) / 2);
 				double step = (hi - low) / (cellQty - 1);
-				int c = 0;
 				int first = dataGridTop.SelectedCells.Cast<DataGridViewCell>().Min(cell => cell.ColumnIndex);
 				foreach (DataGridViewCell cell in dataGridTop.SelectedCells)
 				{
@@ -596,7 +595,6 @@ namespace TractionConfiguration
 					{
 						dataGridTop.Rows[0].Cells[cell.ColumnIndex].Value = Math.Round(low + (cell.ColumnIndex - first) * step);
 					}
-					c++;
 				}
 			}
 			if (e.KeyChar == '/')

@@ -140,8 +140,9 @@ namespace TractionConfiguration.Tests
                 Ui.Call(Form, "btnBoost_Click", null, null);
                 var boost = Form.frmboost.ctlBoost1;
                 Assert.True(Ui.PumpUntil(() => boost.IsDataLoaded));
-                boost.dataGridRPMrows[0, 6].Value = 100;
-                PressBackslash(boost, "dataGridRPMrows_KeyPress", boost.dataGridRPMrows, boost.dataGridRPMrows[0, 2], boost.dataGridRPMrows[0, 3], boost.dataGridRPMrows[0, 4], boost.dataGridRPMrows[0, 5], boost.dataGridRPMrows[0, 6]);
+                var speeds = boost.dataGridRPMrows;
+                speeds[0, 6].Value = 100;
+                PressBackslash(boost, "dataGridRPMrows_KeyPress", speeds, speeds[0, 2], speeds[0, 3], speeds[0, 4], speeds[0, 5], speeds[0, 6]);
                 var map = boost.dataGridMap;
                 map[6, 0].Value = 6000;
                 PressBackslash(boost, "dataGridMap_KeyPress", map, map[2, 0], map[3, 0], map[4, 0], map[5, 0], map[6, 0]);

@@ -687,13 +687,11 @@ namespace TractionConfiguration
         double I0 = (min + max) / 2.0; //y-intercept
         double Im = (max - min) / (numCells - 1);
 
-        int cnt = 0;
         int top = dataGridRPMrows.SelectedCells.Cast<DataGridViewCell>().Min(cell => cell.RowIndex);
         foreach (DataGridViewCell cell in dataGridRPMrows.SelectedCells)
         {
           if (Convert.ToDouble(cell.Value) > min && Convert.ToDouble(cell.Value) < max)
             dataGridRPMrows.Rows[cell.RowIndex].Cells[0].Value = Math.Round(min + (cell.RowIndex - top) * Im);
-          cnt++;
         }
       }
       //Equal sign to input a given value
@@ -725,13 +723,11 @@ namespace TractionConfiguration
         double I0 = (min + max) / 2.0; //y-intercept
         double Im = (max - min) / (numCells - 1);
 
-        int cnt = 0;
         int left = dataGridMap.SelectedCells.Cast<DataGridViewCell>().Min(cell => cell.ColumnIndex);
        foreach (DataGridViewCell cell in dataGridMap.SelectedCells)
         {
           if (Convert.ToDouble(cell.Value) > min && Convert.ToDouble(cell.Value) < max)
             dataGridMap.Rows[0].Cells[cell.ColumnIndex].Value = Math.Round((min + (cell.ColumnIndex - left) * Im) / 100.0) * 100;
-          cnt++;
         }
       }
 

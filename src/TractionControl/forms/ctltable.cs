@@ -719,7 +719,6 @@ namespace TractionConfiguration
                 }
 
                 double inc = (max - min) / (c - 1);
-                int index = 0;
                 int top = dataGridRPMrows.SelectedCells.Cast<DataGridViewCell>().Min(cell => cell.RowIndex);
 
                 foreach (DataGridViewCell cell in dataGridRPMrows.SelectedCells)
@@ -728,7 +727,6 @@ namespace TractionConfiguration
                     {
                         dataGridRPMrows.Rows[cell.RowIndex].Cells[0].Value = Math.Round(min + (cell.RowIndex - top) * inc);
                     }
-                    index++;
 
                 }
 
@@ -758,7 +756,6 @@ namespace TractionConfiguration
                 }
 
                 double inc = (max - min) / (c - 1);
-                int index = 0;
                 int left = dataGridMap.SelectedCells.Cast<DataGridViewCell>().Min(cell => cell.ColumnIndex);
 
                 foreach (DataGridViewCell cell in dataGridMap.SelectedCells)
@@ -768,7 +765,6 @@ namespace TractionConfiguration
                         dataGridMap.Rows[0].Cells[cell.ColumnIndex].Value = Math.Round(min + (cell.ColumnIndex - left) * inc);
                     }
 
-                    index++;
 
                 }
 
