@@ -539,6 +539,8 @@ namespace TractionConfiguration
 
 		private void dataGridMap_CellEndEdit(object sender, DataGridViewCellEventArgs e)
 		{
+			if (!int.TryParse(Convert.ToString(dataGridTop.Rows[e.RowIndex].Cells[e.ColumnIndex].Value), out _))
+				dataGridTop.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = mapCols[e.ColumnIndex];
 			if (e.ColumnIndex > 1)
 			{
 				if (Convert.ToInt32(dataGridTop.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) <
@@ -551,7 +553,7 @@ namespace TractionConfiguration
 			if (Convert.ToInt32(dataGridTop.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) > 32767)
 			{
 				MessageBox.Show("The value you entered (" + dataGridTop.Rows[e.RowIndex].Cells[e.ColumnIndex].Value?.ToString() + ") is too large.");
-				dataGridTop.CancelEdit();
+				dataGridTop.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = mapCols[e.ColumnIndex];
 			}
 			else
 			{

@@ -42,6 +42,24 @@ namespace TractionConfiguration.Tests
             });
         }
 
+        // Answers the next message box with OK.
+        private static void AnswerOk() => Ui.AnswerDialog(box =>
+        {
+            var ok = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "OK");
+            ok?.PerformClick();
+            return ok != null;
+        });
+
+        // Types the text into a cell as the user does (F2, the text, Enter); returns what the cell holds then.
+        private static string TypeInto(DataGridViewCell cell, string text)
+        {
+            cell.DataGridView.CurrentCell = cell;
+            cell.DataGridView.BeginEdit(true);
+            cell.DataGridView.EditingControl.Text = text;
+            cell.DataGridView.EndEdit();
+            return cell.Value.ToString();
+        }
+
         [Fact]
         public void Start_ShowsTheMainWindow()
         {
@@ -123,6 +141,13 @@ namespace TractionConfiguration.Tests
                 ctl.dataGrid3d[3, 2].Value = "abc";
                 Ui.Call(ctl, "dataGrid3d_CellEndEdit", ctl.dataGrid3d, new DataGridViewCellEventArgs(3, 2));
                 Assert.Equal(table[2, 3].ToString(), ctl.dataGrid3d[3, 2].Value.ToString());
+                // and so is an axis cell left empty or too large for the unit (the axes take digits only)
+                var speed = ctl.dataGridRPMrows[0, 3].Value.ToString();
+                Assert.Equal(speed, TypeInto(ctl.dataGridRPMrows[0, 3], "99999"));
+                var slip = ctl.dataGridMap[3, 0].Value.ToString();
+                Assert.Equal(slip, TypeInto(ctl.dataGridMap[3, 0], ""));
+                AnswerOk();
+                Assert.Equal(slip, TypeInto(ctl.dataGridMap[3, 0], "40000"));
             });
         }
 
@@ -203,12 +228,13 @@ namespace TractionConfiguration.Tests
                 bottom[3, 0].Value = 6400;
                 ctl.EndEdit();
 
-                // typed text that is no number is put back to the cell's last value
-                bottom.CurrentCell = bottom[3, 0];
-                bottom.BeginEdit(true);
-                bottom.EditingControl.Text = "abc";
-                bottom.EndEdit();
-                Assert.Equal("6400", bottom[3, 0].Value.ToString());
+                // typed text that is no number is put back to the cell's last value, on the speed axis too
+                Assert.Equal("6400", TypeInto(bottom[3, 0], "abc"));
+                var top = Ui.Get<DataGridView>(ctl, "dataGridTop");
+                var speed = top[3, 0].Value.ToString();
+                Assert.Equal(speed, TypeInto(top[3, 0], "abc"));
+                AnswerOk();
+                Assert.Equal(speed, TypeInto(top[3, 0], "40000"));
 
                 // interpolating columns leaves whole numbers in the cells
                 bottom[10, 0].Value = 0;
@@ -251,6 +277,14 @@ namespace TractionConfiguration.Tests
                 ctl.dataGrid3d[1, 2].Value = 60;
                 ctl.EndEdit();
                 ctl.nmWGFrequency.Value = 25;
+
+                // an axis cell left empty or too large for the unit is put back to its last value
+                var speed = ctl.dataGridRPMrows[0, 3].Value.ToString();
+                Assert.Equal(speed, TypeInto(ctl.dataGridRPMrows[0, 3], "99999"));
+                var rpm = ctl.dataGridMap[3, 0].Value.ToString();
+                Assert.Equal(rpm, TypeInto(ctl.dataGridMap[3, 0], ""));
+                AnswerOk();
+                Assert.Equal(rpm, TypeInto(ctl.dataGridMap[3, 0], "40000"));
                 var read = app.ReadBack();
                 Assert.Equal(60, read.boostTable3d.mapTable[2, 1]);
                 Assert.Equal(25, read.boostPWMHz);

@@ -622,6 +622,8 @@ namespace TractionConfiguration
     // Methods needed for extnding capabilities of dataGrids
     public virtual void DataGridRPMrows_CellEndEdit_1(object sender, DataGridViewCellEventArgs e)
     {
+      if (!short.TryParse(Convert.ToString(dataGridRPMrows.Rows[e.RowIndex].Cells[e.ColumnIndex].Value), out _))
+        dataGridRPMrows.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = rpmRows[e.RowIndex];
       //should no ever allow a value to be less than the previous row
       if (e.RowIndex > 1)
       {
@@ -642,6 +644,8 @@ namespace TractionConfiguration
 
     public virtual void dataGridMap_CellEndEdit(object sender, DataGridViewCellEventArgs e)
     {
+      if (!int.TryParse(Convert.ToString(dataGridMap.Rows[e.RowIndex].Cells[e.ColumnIndex].Value), out _))
+        dataGridMap.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = mapCols[e.ColumnIndex];
 
       //should no ever allow a value to be less than the previous column
       if (e.ColumnIndex > 1)
@@ -654,7 +658,7 @@ namespace TractionConfiguration
       if (Convert.ToInt32(dataGridMap.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) > short.MaxValue)
       {
         MessageBox.Show("The value you entered (" + dataGridMap.Rows[e.RowIndex].Cells[e.ColumnIndex].Value + ") is too large.");
-        dataGridMap.CancelEdit();
+        dataGridMap.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = mapCols[e.ColumnIndex];
         return;
       }
 

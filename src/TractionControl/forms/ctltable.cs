@@ -655,6 +655,8 @@ namespace TractionConfiguration
 
         public virtual void DataGridRPMrows_CellEndEdit_1(object sender, DataGridViewCellEventArgs e)
         {
+            if (!short.TryParse(Convert.ToString(dataGridRPMrows.Rows[e.RowIndex].Cells[e.ColumnIndex].Value), out _))
+                dataGridRPMrows.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = rpmRows[e.RowIndex];
             if(e.RowIndex > 1 && Convert.ToInt32(dataGridRPMrows.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) < Convert.ToInt32(dataGridRPMrows.Rows[e.RowIndex - 1].Cells[e.ColumnIndex].Value))
             {
                 MessageBox.Show("The RPM you edit cannot be less than the previous RPM");
@@ -673,6 +675,8 @@ namespace TractionConfiguration
 
         public virtual void dataGridMap_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
+            if (!int.TryParse(Convert.ToString(dataGridMap.Rows[e.RowIndex].Cells[e.ColumnIndex].Value), out _))
+                dataGridMap.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = mapCols[e.ColumnIndex];
 
             if (e.ColumnIndex > 1 && Convert.ToInt32(dataGridMap.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) < Convert.ToInt32(dataGridMap.Rows[e.RowIndex].Cells[e.ColumnIndex - 1].Value))
             {
@@ -683,7 +687,7 @@ namespace TractionConfiguration
             if(Convert.ToInt32(dataGridMap.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) > 32767)
             {
                 MessageBox.Show("The value you entered (" + dataGridMap.Rows[e.RowIndex].Cells[e.ColumnIndex].Value?.ToString() + ") is too large.");
-                dataGridMap.CancelEdit();
+                dataGridMap.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = mapCols[e.ColumnIndex];
                 return;
             }
 
