@@ -60,6 +60,18 @@ namespace TractionConfiguration.Tests
             return cell.Value.ToString();
         }
 
+        // A row axis cell typed too large, and a column axis cell left empty and then typed too large
+        // (after its message), each holds its last value again.
+        private static void AssertAxisCellsArePutBack(DataGridView rows, DataGridView columns)
+        {
+            var row = rows[0, 3].Value.ToString();
+            Assert.Equal(row, TypeInto(rows[0, 3], "99999"));
+            var column = columns[3, 0].Value.ToString();
+            Assert.Equal(column, TypeInto(columns[3, 0], ""));
+            AnswerOk();
+            Assert.Equal(column, TypeInto(columns[3, 0], "40000"));
+        }
+
         [Fact]
         public void Start_ShowsTheMainWindow()
         {
@@ -142,12 +154,7 @@ namespace TractionConfiguration.Tests
                 Ui.Call(ctl, "dataGrid3d_CellEndEdit", ctl.dataGrid3d, new DataGridViewCellEventArgs(3, 2));
                 Assert.Equal(table[2, 3].ToString(), ctl.dataGrid3d[3, 2].Value.ToString());
                 // and so is an axis cell left empty or too large for the unit (the axes take digits only)
-                var speed = ctl.dataGridRPMrows[0, 3].Value.ToString();
-                Assert.Equal(speed, TypeInto(ctl.dataGridRPMrows[0, 3], "99999"));
-                var slip = ctl.dataGridMap[3, 0].Value.ToString();
-                Assert.Equal(slip, TypeInto(ctl.dataGridMap[3, 0], ""));
-                AnswerOk();
-                Assert.Equal(slip, TypeInto(ctl.dataGridMap[3, 0], "40000"));
+                AssertAxisCellsArePutBack(ctl.dataGridRPMrows, ctl.dataGridMap);
             });
         }
 
@@ -279,12 +286,7 @@ namespace TractionConfiguration.Tests
                 ctl.nmWGFrequency.Value = 25;
 
                 // an axis cell left empty or too large for the unit is put back to its last value
-                var speed = ctl.dataGridRPMrows[0, 3].Value.ToString();
-                Assert.Equal(speed, TypeInto(ctl.dataGridRPMrows[0, 3], "99999"));
-                var rpm = ctl.dataGridMap[3, 0].Value.ToString();
-                Assert.Equal(rpm, TypeInto(ctl.dataGridMap[3, 0], ""));
-                AnswerOk();
-                Assert.Equal(rpm, TypeInto(ctl.dataGridMap[3, 0], "40000"));
+                AssertAxisCellsArePutBack(ctl.dataGridRPMrows, ctl.dataGridMap);
                 var read = app.ReadBack();
                 Assert.Equal(60, read.boostTable3d.mapTable[2, 1]);
                 Assert.Equal(25, read.boostPWMHz);
