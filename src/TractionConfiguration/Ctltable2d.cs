@@ -64,9 +64,9 @@ namespace TractionConfiguration
 			else
 			{
 				timerSTatusChange.Enabled = timerTrackRenable.Enabled = true;
-				var HaltonTimer = new System.Timers.Timer() { Interval = 1 };
-				HaltonTimer.Elapsed += Time_Elapsed;
-				HaltonTimer.Start();
+				var lastDataRowTimer = new System.Timers.Timer() { Interval = 1 };
+				lastDataRowTimer.Elapsed += Time_Elapsed;
+				lastDataRowTimer.Start();
 			}
 		}
 
@@ -524,10 +524,10 @@ namespace TractionConfiguration
 			if (parent.serialCom == null || !parent.serialCom.Connected) return;
 			mph = parent.serialCom.GetTrueVSS();
 
-			var ss = mapCols.ToList().Select(n => (n: n, distance: Math.Abs(n - mph)))
+			var byDistance = mapCols.ToList().Select(n => (n: n, distance: Math.Abs(n - mph)))
 																.OrderBy(p => p.distance);
 
-			var closestMph = ss.First().n;
+			var closestMph = byDistance.First().n;
 
 			int mapInd = Array.FindIndex(mapCols, x => x == closestMph);
 
@@ -927,51 +927,51 @@ namespace TractionConfiguration
 			GetCellCollection();
 			float slope = 0;
 			float intercept = 0;
-			int IndexOfLastCol = GetCells()[0];
+			int IndexOfFirstCol = GetCells()[0];
 			int IndexOfFirstRow = GetCells()[1];
-			int IndexOfLastCell = GetCells()[2];
+			int IndexOfLastCol = GetCells()[2];
 			int IndexOfLastRow = GetCells()[3];
-			if (IndexOfLastCell - IndexOfLastCol < 2 && IndexOfLastRow - IndexOfFirstRow < 2) return;
+			if (IndexOfLastCol - IndexOfFirstCol < 2 && IndexOfLastRow - IndexOfFirstRow < 2) return;
 
 
 			if ((IndexOfLastRow - IndexOfFirstRow) >= 2)
 			{
-				slope = (float.Parse(dataGridBottom[IndexOfLastCol, IndexOfLastRow].Value.ToString())
-					- float.Parse(dataGridBottom[IndexOfLastCol, IndexOfFirstRow].Value.ToString())) / (IndexOfLastRow - IndexOfFirstRow);
-				intercept = float.Parse(dataGridBottom[IndexOfLastCol, IndexOfFirstRow].Value.ToString()) - (slope * IndexOfFirstRow);
+				slope = (float.Parse(dataGridBottom[IndexOfFirstCol, IndexOfLastRow].Value.ToString())
+					- float.Parse(dataGridBottom[IndexOfFirstCol, IndexOfFirstRow].Value.ToString())) / (IndexOfLastRow - IndexOfFirstRow);
+				intercept = float.Parse(dataGridBottom[IndexOfFirstCol, IndexOfFirstRow].Value.ToString()) - (slope * IndexOfFirstRow);
 
 				for (byte j = (byte)(IndexOfFirstRow + 1); j < IndexOfLastRow; j++)
 				{
 					var value = (slope * j) + intercept;
-					dataGridBottom[IndexOfLastCol, j].Value = Math.Round(value, 0);
+					dataGridBottom[IndexOfFirstCol, j].Value = Math.Round(value, 0);
 				}
 
 
-				if (IndexOfLastCol < IndexOfLastCell)
+				if (IndexOfFirstCol < IndexOfLastCol)
 				{
-					slope = (float.Parse(dataGridBottom[IndexOfLastCell, IndexOfLastRow].Value.ToString())
-											- float.Parse(dataGridBottom[IndexOfLastCell, IndexOfFirstRow].Value.ToString())) / (IndexOfLastRow - IndexOfFirstRow);
-					intercept = float.Parse(dataGridBottom[IndexOfLastCell, IndexOfFirstRow].Value.ToString()) - (slope * IndexOfFirstRow);
+					slope = (float.Parse(dataGridBottom[IndexOfLastCol, IndexOfLastRow].Value.ToString())
+											- float.Parse(dataGridBottom[IndexOfLastCol, IndexOfFirstRow].Value.ToString())) / (IndexOfLastRow - IndexOfFirstRow);
+					intercept = float.Parse(dataGridBottom[IndexOfLastCol, IndexOfFirstRow].Value.ToString()) - (slope * IndexOfFirstRow);
 
 					for (byte j = (byte)(IndexOfFirstRow + 1); j < IndexOfLastRow; j++)
 					{
 						var value = (slope * j) + intercept;
-						dataGridBottom[IndexOfLastCell, j].Value = Math.Round(value, 0);
+						dataGridBottom[IndexOfLastCol, j].Value = Math.Round(value, 0);
 					}
 				}
 			}
-			if ((IndexOfLastCell - IndexOfLastCol) >= 2)
+			if ((IndexOfLastCol - IndexOfFirstCol) >= 2)
 			{
 				for (int i = IndexOfFirstRow; i <= IndexOfLastRow; i++)
 				{
-					slope = (float.Parse(dataGridBottom[IndexOfLastCell, i].Value.ToString())
-						- float.Parse(dataGridBottom[IndexOfLastCol, i].Value.ToString()))
-							/ (float.Parse(dataGridTop.Rows[0].Cells[IndexOfLastCell].Value.ToString())
-								- float.Parse(dataGridTop.Rows[0].Cells[IndexOfLastCol].Value.ToString()));
-					intercept = float.Parse(dataGridBottom[IndexOfLastCol, i].Value.ToString()) - (slope
-						* float.Parse(dataGridTop.Rows[0].Cells[IndexOfLastCol].Value.ToString()));
+					slope = (float.Parse(dataGridBottom[IndexOfLastCol, i].Value.ToString())
+						- float.Parse(dataGridBottom[IndexOfFirstCol, i].Value.ToString()))
+							/ (float.Parse(dataGridTop.Rows[0].Cells[IndexOfLastCol].Value.ToString())
+								- float.Parse(dataGridTop.Rows[0].Cells[IndexOfFirstCol].Value.ToString()));
+					intercept = float.Parse(dataGridBottom[IndexOfFirstCol, i].Value.ToString()) - (slope
+						* float.Parse(dataGridTop.Rows[0].Cells[IndexOfFirstCol].Value.ToString()));
 
-					for (int j = IndexOfLastCol + 1; j < IndexOfLastCell; j++)
+					for (int j = IndexOfFirstCol + 1; j < IndexOfLastCol; j++)
 					{
 						var value = (slope * float.Parse(dataGridTop.Rows[0].Cells[j].Value.ToString())) + intercept;
 
@@ -986,13 +986,13 @@ namespace TractionConfiguration
 			GetCellCollection();
 			float slope = 0;
 			float intercept = 0;
-			int IndexOfLastCol = GetCells()[0];
+			int IndexOfFirstCol = GetCells()[0];
 			int IndexOfFirstRow = GetCells()[1];
-			int IndexOfLastCell = GetCells()[2];
+			int IndexOfLastCol = GetCells()[2];
 			int IndexOfLastRow = GetCells()[3];
 			if ((IndexOfLastRow - IndexOfFirstRow) < 2) return;
 			if ((IndexOfLastRow - IndexOfFirstRow) < 2) return;
-			for (int i = IndexOfLastCol; i <= IndexOfLastCell; i++)
+			for (int i = IndexOfFirstCol; i <= IndexOfLastCol; i++)
 			{
 				slope = (float.Parse(dataGridBottom[i, IndexOfLastRow].Value.ToString())
 					- float.Parse(dataGridBottom[i, IndexOfFirstRow].Value.ToString())) / (IndexOfLastRow - IndexOfFirstRow);
@@ -1009,23 +1009,23 @@ namespace TractionConfiguration
 			GetCellCollection();
 			float slope = 0;
 			float intercept = 0;
-			int IndexOfLastCol = GetCells()[0];
+			int IndexOfFirstCol = GetCells()[0];
 			int IndexOfFirstRow = GetCells()[1];
-			int IndexOfLastCell = GetCells()[2];
+			int IndexOfLastCol = GetCells()[2];
 			int IndexOfLastRow = GetCells()[3];
-			if ((IndexOfLastCell - IndexOfLastCol) < 2) return;
-			var startVal = dataGridBottom[IndexOfLastCol, IndexOfFirstRow].Value.ToString();
-			var endVal = dataGridBottom[IndexOfLastCell, IndexOfLastRow].Value.ToString();
+			if ((IndexOfLastCol - IndexOfFirstCol) < 2) return;
+			var startVal = dataGridBottom[IndexOfFirstCol, IndexOfFirstRow].Value.ToString();
+			var endVal = dataGridBottom[IndexOfLastCol, IndexOfLastRow].Value.ToString();
 			for (int i = IndexOfFirstRow; i <= IndexOfLastRow; i++)
 			{
-				slope = (float.Parse(dataGridBottom[IndexOfLastCell, i].Value.ToString())
-					- float.Parse(dataGridBottom[IndexOfLastCol, i].Value.ToString()))
-						/ (float.Parse(dataGridTop.Rows[0].Cells[IndexOfLastCell].Value.ToString())
-							- float.Parse(dataGridTop.Rows[0].Cells[IndexOfLastCol].Value.ToString()));
-				intercept = float.Parse(dataGridBottom[IndexOfLastCol, i].Value.ToString()) - (slope
-					* float.Parse(dataGridTop.Rows[0].Cells[IndexOfLastCol].Value.ToString()));
+				slope = (float.Parse(dataGridBottom[IndexOfLastCol, i].Value.ToString())
+					- float.Parse(dataGridBottom[IndexOfFirstCol, i].Value.ToString()))
+						/ (float.Parse(dataGridTop.Rows[0].Cells[IndexOfLastCol].Value.ToString())
+							- float.Parse(dataGridTop.Rows[0].Cells[IndexOfFirstCol].Value.ToString()));
+				intercept = float.Parse(dataGridBottom[IndexOfFirstCol, i].Value.ToString()) - (slope
+					* float.Parse(dataGridTop.Rows[0].Cells[IndexOfFirstCol].Value.ToString()));
 
-				for (int j = IndexOfLastCol + 1; j < IndexOfLastCell; j++)
+				for (int j = IndexOfFirstCol + 1; j < IndexOfLastCol; j++)
 				{
 					var value = (slope * float.Parse(dataGridTop.Rows[0].Cells[j].Value.ToString())) + intercept;
 
@@ -1043,23 +1043,23 @@ namespace TractionConfiguration
 		{
 			DataGridViewSelectedCellCollection dc = dataGridBottom.SelectedCells;
 
-			int lastCol = 255;
-			int lastCell = 0;
+			int firstCol = 255;
+			int lastCol = 0;
 			int firstRow = 255;
 			int lastRow = 0;
 			foreach (DataGridViewCell item in dc)
 			{
 
-				if (item.ColumnIndex < lastCol) lastCol = item.ColumnIndex;
+				if (item.ColumnIndex < firstCol) firstCol = item.ColumnIndex;
 				if (item.RowIndex < firstRow) firstRow = item.RowIndex;
 
 			}
 			foreach (DataGridViewCell item in dc)
 			{
-				if (item.ColumnIndex > lastCell) lastCell = item.ColumnIndex;
+				if (item.ColumnIndex > lastCol) lastCol = item.ColumnIndex;
 				if (item.RowIndex > lastRow) lastRow = item.RowIndex;
 			}
-			return new int[] { lastCol, firstRow, lastCell, lastRow };
+			return new int[] { firstCol, firstRow, lastCol, lastRow };
 		}
 
 	}

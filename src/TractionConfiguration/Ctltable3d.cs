@@ -613,14 +613,14 @@ namespace TractionConfiguration
             var rowToHighlight = Array.FindIndex(rpmRows, x => x == closestRPM);
 
             var maps = mapCols.ToList();
-            var closetMap = maps.Select(n =>
+            var closestMap = maps.Select(n =>
             new
             {
                 n,
                 distance = Math.Abs(n - intmap)
             }).OrderBy(p => p.distance).First().n;
 
-            var colToHighlight = Array.FindIndex(mapCols, x => x == closetMap);
+            var colToHighlight = Array.FindIndex(mapCols, x => x == closestMap);
 
             try
             {

@@ -305,7 +305,7 @@ namespace TractionConfiguration
         {
             if ((e.Modifiers == Keys.Control) && (e.KeyCode == Keys.Space))
             {
-                starStoptLog();
+                StartStopLog();
             }
 
         }
@@ -325,7 +325,7 @@ namespace TractionConfiguration
         public static double totalDistance = 0.0;
         private DateTime prevTimeLogStamp = DateTime.MinValue;
         private double prevSpeed = 0.0;
-        private void starStoptLog()
+        private void StartStopLog()
         {
             totalDistance = distanceCovered = 0.0;
             prevTimeLogStamp = DateTime.Now;
@@ -446,7 +446,7 @@ namespace TractionConfiguration
 
         private void startLogCtrlShiftRToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            starStoptLog();
+            StartStopLog();
             if (logStarted)
                 startLogCtrlShiftRToolStripMenuItem.Text = "Stop log (CTRL+Space)";
             else
