@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO.Ports;
 using System.Linq;
-using System.Text;
 using TractionConfiguration.DataStructure;
 
 public class SerialCom
@@ -200,8 +199,7 @@ public class SerialCom
     {
         for (int i = 0; i < _settings.tractionTable2d.RPMrows.Length; i++)
         {
-            var rpmVal = port.ReadTo("|");
-            tempSettings.tractionTable2d.RPMrows[i] = short.Parse(rpmVal);
+            tempSettings.tractionTable2d.RPMrows[i] = short.Parse(port.ReadTo("|"));
         }
 
         port.Write("R");
@@ -215,8 +213,7 @@ public class SerialCom
         {
             for (int i = 0; i < _settings.tractionTable2d.mapCols.Length; i++)
             {
-                var temp = port.ReadTo("|");
-                tempSettings.tractionTable2d.mapTable[j, i] = short.Parse(temp);
+                tempSettings.tractionTable2d.mapTable[j, i] = short.Parse(port.ReadTo("|"));
             }
         }
 
@@ -227,8 +224,7 @@ public class SerialCom
     {
         for (int i = 0; i < _settings.boostTable3d.RPMrows.Length; i++)
         {
-            var rpmVal = port.ReadTo("|");
-            tempSettings.boostTable3d.RPMrows[i] = short.Parse(rpmVal);
+            tempSettings.boostTable3d.RPMrows[i] = short.Parse(port.ReadTo("|"));
         }
 
         port.Write("R");
@@ -460,20 +456,18 @@ public class SerialCom
         port.Write("SENDING_SETTINGS|");
         port.BaseStream.Flush();
         port.Write(updateMode.ToString() + "|"); // Identifies what settngs are being sent
-        StringBuilder tempstring = new StringBuilder();
-        StringSend((settingToSend.shiftPoint1.ToString()));
-        StringSend((settingToSend.shiftPoint1B.ToString()));
-        StringSend((settingToSend.shiftPointRPM1.ToString()));
-        StringSend((settingToSend.shiftPoint2.ToString()));
-        StringSend((settingToSend.shiftPoint2B.ToString()));
-        StringSend((settingToSend.shiftPointRPM2.ToString()));
-        StringSend((settingToSend.shiftPoint3.ToString()));
-        StringSend((settingToSend.shiftPoint3B.ToString()));
-        StringSend((settingToSend.shiftPointRPM3.ToString()));
-        StringSend((settingToSend.shiftPoint4.ToString()));
-        StringSend((settingToSend.shiftPoint4B.ToString()));
-        StringSend((settingToSend.shiftPointRPM4.ToString()));
-        port.Write(tempstring.ToString());
+        StringSend(settingToSend.shiftPoint1);
+        StringSend(settingToSend.shiftPoint1B);
+        StringSend(settingToSend.shiftPointRPM1);
+        StringSend(settingToSend.shiftPoint2);
+        StringSend(settingToSend.shiftPoint2B);
+        StringSend(settingToSend.shiftPointRPM2);
+        StringSend(settingToSend.shiftPoint3);
+        StringSend(settingToSend.shiftPoint3B);
+        StringSend(settingToSend.shiftPointRPM3);
+        StringSend(settingToSend.shiftPoint4);
+        StringSend(settingToSend.shiftPoint4B);
+        StringSend(settingToSend.shiftPointRPM4);
     }
 
     private void SendBoostTable(TractionSettings settingToSend, int updateMode)
@@ -670,8 +664,7 @@ public class SerialCom
 
                 string str = s.Substring(startIndex, Math.Abs(endIndex - startIndex));
 
-                decimal value = TrueVSS;
-                value = decimal.Parse(str, System.Globalization.NumberStyles.AllowLeadingSign | System.Globalization.NumberStyles.AllowDecimalPoint, System.Globalization.CultureInfo.InvariantCulture);
+                decimal value = decimal.Parse(str, System.Globalization.NumberStyles.AllowLeadingSign | System.Globalization.NumberStyles.AllowDecimalPoint, System.Globalization.CultureInfo.InvariantCulture);
                 vssArr.Enqueue(Math.Round(value, 2));
                 if (vssArr.Count > 3)
                 {
