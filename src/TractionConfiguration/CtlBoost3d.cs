@@ -226,7 +226,7 @@ namespace TractionConfiguration
           int val = Convert.ToInt32(double.Parse(dataGrid3d.Rows[i].Cells[j].Value.ToString()));
           if (val < 0) val = 0;
           if (val > 100) val = 100;
-          table3d.mapTable[i, j] = byte.Parse(Convert.ToInt32(val).ToString());
+          table3d.mapTable[i, j] = byte.Parse(val.ToString());
         }
       }
 
@@ -345,16 +345,6 @@ namespace TractionConfiguration
 
       if (e.KeyChar == '/')
       {
-        double numCells = dataGrid3d.SelectedCells.Count;
-        double max = 0.0;
-        double min = 1000000.0;
-        foreach (DataGridViewCell cell in dataGrid3d.SelectedCells)
-        {
-          if (Convert.ToInt32(cell.Value) > max) max = Convert.ToInt32(cell.Value);
-          if (Convert.ToInt32(cell.Value) < min) min = Convert.ToInt32(cell.Value);
-        }
-        double I0 = (min + max) / 2.0;
-        double Im = (max - min) / numCells;
         foreach (DataGridViewCell cell in dataGrid3d.SelectedCells)
           cell.Value = Convert.ToInt32(cell.Value) / 2;
       }
@@ -489,7 +479,6 @@ namespace TractionConfiguration
     {
       BtnRead_Click( null, null );
       EnableReadWriteButtons();
-      parent = parent;
     }
 
     private void BtnRead_Click(object sender, EventArgs e)
@@ -609,9 +598,9 @@ namespace TractionConfiguration
       DataStructure.LastDataRow.DrivenMPH = parent.serialCom.GetDrivenVSS().ToString();
       DataStructure.LastDataRow.Slip = parent.serialCom.GetSlipPercent().ToString();
       DataStructure.LastDataRow.Time = DateTime.Now - Form1.logStartTime;
-      DataStructure.LastDataRow.MPHs = parent.serialCom.MphRate.ToString() ?? "";
-      DataStructure.LastDataRow.RPMs = parent.serialCom.RPMsec.ToString() ?? "";
-      DataStructure.LastDataRow.Accel = parent.serialCom.GetAccel().ToString() ?? "";
+      DataStructure.LastDataRow.MPHs = parent.serialCom.MphRate.ToString();
+      DataStructure.LastDataRow.RPMs = parent.serialCom.RPMsec.ToString();
+      DataStructure.LastDataRow.Accel = parent.serialCom.GetAccel().ToString();
       DataStructure.LastDataRow.Trim = parent.serialCom.GetTrim().ToString();
 
     }
@@ -688,7 +677,6 @@ namespace TractionConfiguration
           if (Convert.ToInt32(cell.Value) > max) max = Convert.ToInt32(cell.Value);
           if (Convert.ToInt32(cell.Value) < min) min = Convert.ToInt32(cell.Value);
         }
-        double I0 = (min + max) / 2.0; //y-intercept
         double Im = (max - min) / (numCells - 1);
 
         int top = dataGridRPMrows.SelectedCells.Cast<DataGridViewCell>().Min(cell => cell.RowIndex);
@@ -724,7 +712,6 @@ namespace TractionConfiguration
           if (Convert.ToInt32(cell.Value) > max) max = Convert.ToInt32(cell.Value);
           if (Convert.ToInt32(cell.Value) < min) min = Convert.ToInt32(cell.Value);
         }
-        double I0 = (min + max) / 2.0; //y-intercept
         double Im = (max - min) / (numCells - 1);
 
         int left = dataGridMap.SelectedCells.Cast<DataGridViewCell>().Min(cell => cell.ColumnIndex);
@@ -737,16 +724,6 @@ namespace TractionConfiguration
 
       if (e.KeyChar == '/')
       {
-        double numCells = dataGridMap.SelectedCells.Count;
-        double max = 0.0;
-        double min = 1000000.0;
-        foreach (DataGridViewCell cell in dataGridMap.SelectedCells)
-        {
-          if (Convert.ToInt32(cell.Value) > max) max = Convert.ToInt32(cell.Value);
-          if (Convert.ToInt32(cell.Value) < min) min = Convert.ToInt32(cell.Value);
-        }
-        double I0 = (min + max) / 2.0;
-        double Im = (max - min) / numCells;
         foreach (DataGridViewCell cell in dataGridMap.SelectedCells)
           cell.Value = Convert.ToInt32(cell.Value) / 2;
       }
@@ -884,8 +861,8 @@ namespace TractionConfiguration
       frmTyreSize form = new frmTyreSize();
       form.ShowDialog(this);
 
-      decimal rollOutCir = (form.nmWidth.Value /(decimal)25.4) * ((form.nmRatio.Value /(decimal)100));
-      decimal opencirc = Math.Round((rollOutCir * (decimal)2) + form.nmHeight.Value, 2);
+      decimal rollOutCir = (form.nmWidth.Value / 25.4m) * (form.nmRatio.Value / 100m);
+      decimal opencirc = Math.Round((rollOutCir * 2) + form.nmHeight.Value, 2);
 
       Form1.TractionSettings.wheelSize = (double)opencirc;
       timerUpload.Enabled = true;
@@ -908,8 +885,8 @@ namespace TractionConfiguration
       frmTyreSize form = new frmTyreSize();
       form.ShowDialog(this);
 
-      decimal rollOutCir = (form.nmWidth.Value / (decimal)25.4) * ((form.nmRatio.Value / (decimal)100));
-      decimal opencirc = Math.Round((rollOutCir * (decimal)2) + form.nmHeight.Value, 2);
+      decimal rollOutCir = (form.nmWidth.Value / 25.4m) * (form.nmRatio.Value / 100m);
+      decimal opencirc = Math.Round((rollOutCir * 2) + form.nmHeight.Value, 2);
 
       Form1.TractionSettings.wheelSizeRear = (double)opencirc;
       timerUpload.Enabled = true;
@@ -998,7 +975,6 @@ namespace TractionConfiguration
 
     private void InterpolateXY(object sender, EventArgs e)
     {
-      DataGridViewSelectedCellCollection cells = GetCellCollection();
 
 
       //First we need to find the 2 fixed points that are corners of the area (in RPM/MAP) that will be interpolated
@@ -1087,7 +1063,6 @@ namespace TractionConfiguration
 
     private void InterpolateRows(object sender, EventArgs e)
     {
-      DataGridViewSelectedCellCollection cells = GetCellCollection();
 
 
       //First we need to find the 2 fixed points that are corners of the area (in RPM/MAP) that will be interpolated
@@ -1141,7 +1116,6 @@ namespace TractionConfiguration
     private void InterpolateColumns(object sender, EventArgs e)
     {
       
-      DataGridViewSelectedCellCollection cells = GetCellCollection();
       float m2 = 0, b2 = 0; //for first interpolation
 
       int x1 = GetCells()[0];
@@ -1153,8 +1127,6 @@ namespace TractionConfiguration
         return;
 
 
-      var min = dataGrid3d[x1, y1].Value.ToString();
-      var max = dataGrid3d[x2, y2].Value.ToString();
 
       for (int row = y1; row <= y2; row++)
       {

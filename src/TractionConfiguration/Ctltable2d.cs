@@ -195,7 +195,7 @@ namespace TractionConfiguration
 			try
 			{
 				int i = int.Parse(dataGridBottom.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString());
-				if (i > 32767)
+				if (i > short.MaxValue)
 				{
 					dataGridBottom.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = _table2d.mapTable[e.RowIndex, e.ColumnIndex];
 				}
@@ -223,7 +223,7 @@ namespace TractionConfiguration
 				{
 					int valueTest = Convert.ToInt32(dataGridBottom.Rows[i].Cells[k].Value);
 					if (valueTest < 0) valueTest = 0;
-					_table2d.mapTable[i, k] = short.Parse(Convert.ToInt32(valueTest).ToString());
+					_table2d.mapTable[i, k] = short.Parse(valueTest.ToString());
 				}
 			}
 			for (int i = 0; i < rows; i++)
@@ -252,11 +252,10 @@ namespace TractionConfiguration
 			}
 			if (IsDataLoaded)
 			{
-				var Settings = Form1.TractionSettings;
 				int upload_type = 0;
 				if (!BoostMode) upload_type = 2;
 				if (BoostMode) upload_type = 4;
-				parent.serialCom.SendSettingsSerial(upload_type, Settings, "QUICK_SETTINGS|");
+				parent.serialCom.SendSettingsSerial(upload_type, Form1.TractionSettings, "QUICK_SETTINGS|");
 			}
 			SmartTracking = false;
 		}
@@ -329,49 +328,19 @@ namespace TractionConfiguration
 			{
 				double cellQty = dataGridBottom.SelectedCells.Count;
 				double val = 0;
-				double low = 999;
-				double hi = 0;
 				foreach (DataGridViewCell cell in dataGridBottom.SelectedCells)
 				{
-					double d = Convert.ToDouble(cell.Value.ToString());
-					if (low > d)
-					{
-						low = d;
-					}
-					if (hi < d)
-					{
-						hi = d;
-					}
-					val += d;
+					val += Convert.ToDouble(cell.Value.ToString());
 				}
 				var avgVal = val / cellQty;
-				int c = 0;
 				foreach (DataGridViewCell cell in dataGridBottom.SelectedCells)
 				{
-					c++;
 					cell.Value = Convert.ToInt32((Convert.ToDouble(cell.Value) + (10 * avgVal)) / 11);
 					cell.Style.BackColor = Color.White;
 				}
 			}
 			if (e.KeyChar == '/')
 			{
-				double cellQty = dataGridBottom.SelectedCells.Count;
-				double hi = 0;
-				double low = 1000000;
-				double mid;
-				foreach (DataGridViewCell cell in dataGridBottom.SelectedCells)
-				{
-					if (Convert.ToInt32(cell.Value) > hi)
-					{
-						hi = Convert.ToInt32(cell.Value);
-					}
-					if (Convert.ToInt32(cell.Value) < low)
-					{
-						low = Convert.ToInt32(cell.Value);
-					}
-				}
-				mid = ((low + hi) / 2);
-				double step = (hi - low) / cellQty;
 				foreach (DataGridViewCell cell in dataGridBottom.SelectedCells)
 				{
 					cell.Value = Convert.ToInt32(cell.Value ) / 2;
@@ -428,11 +397,10 @@ namespace TractionConfiguration
 				Form1.TractionSettings.tractionTable2d = _table2d;
 			else
 				Form1.TractionSettings.boostTable = _table2d;
-			var settings = Form1.TractionSettings;
 			int upload_type = 0;
 			if (!BoostMode) upload_type = 2;
 			if (BoostMode) upload_type = 4;
-			if (parent.serialCom.SendSettingsSerial(upload_type, settings, "QUICK_SETTINGS|"))
+			if (parent.serialCom.SendSettingsSerial(upload_type, Form1.TractionSettings, "QUICK_SETTINGS|"))
 			{
 				parent.lblStatus.Text = "Uploaded";
 				parent.lblStatus.BackColor = Color.LimeGreen;
@@ -485,7 +453,7 @@ namespace TractionConfiguration
 					parent.frmtraction2D.rPMSlewRateToolStripMenuItem.Checked = Form1.TractionSettings.Mode == 2;
 					parent.frmtraction2D.rPMSlewRateBToolStripMenuItem.Checked = Form1.TractionSettings.Mode == 3;
 					parent.frmtraction2D.vSSSlewRateToolStripMenuItem.Checked = Form1.TractionSettings.Mode == 4;
-					parent.frmtraction2D.useOutputAsICMOutToolStripMenuItem.Checked = Form1.TractionSettings.OutputMode == 1;
+					parent.frmtraction2D.useOutputAsICMOutToolStripMenuItem.Checked = Form1.TractionSettings.OutputMode == OutputMode.ASICM;
 					trkRetardvsCut.Value = Form1.TractionSettings.CutvsRetard == -1 ? 0 : Form1.TractionSettings.CutvsRetard;
 					nmMaxRetard.Value = Form1.TractionSettings.MaxRetard == -1 ? 0 : Form1.TractionSettings.MaxRetard;
 					nmMinRPM.Value = Form1.TractionSettings.MinRpm < 1000 ? 1000 : Form1.TractionSettings.MinRpm;
@@ -550,7 +518,7 @@ namespace TractionConfiguration
 					return;
 				}
 			}
-			if (Convert.ToInt32(dataGridTop.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) > 32767)
+			if (Convert.ToInt32(dataGridTop.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) > short.MaxValue)
 			{
 				MessageBox.Show("The value you entered (" + dataGridTop.Rows[e.RowIndex].Cells[e.ColumnIndex].Value?.ToString() + ") is too large.");
 				dataGridTop.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = mapCols[e.ColumnIndex];
@@ -588,7 +556,6 @@ namespace TractionConfiguration
 						low = Convert.ToInt32(cell.Value);
 					}
 				}
-				double mid = ((low + hi) / 2);
 				double step = (hi - low) / (cellQty - 1);
 				int first = dataGridTop.SelectedCells.Cast<DataGridViewCell>().Min(cell => cell.ColumnIndex);
 				foreach (DataGridViewCell cell in dataGridTop.SelectedCells)
@@ -601,24 +568,6 @@ namespace TractionConfiguration
 			}
 			if (e.KeyChar == '/')
 			{
-				double cellQty = dataGridTop.SelectedCells.Count;
-				double hi = 0;
-				double low = 1000000;
-
-				foreach (DataGridViewCell cell in dataGridTop.SelectedCells)
-				{
-					if (Convert.ToInt32(cell.Value) > hi)
-					{
-						hi = Convert.ToInt32(cell.Value);
-					}
-					if (Convert.ToInt32(cell.Value) < low)
-					{
-						low = Convert.ToInt32(cell.Value);
-					}
-				}
-				double mid = ((low + hi) / 2);
-				double step = (hi - low) / cellQty;
-
 				foreach (DataGridViewCell cell in dataGridTop.SelectedCells)
 				{
 					cell.Value = Convert.ToInt32(cell.Value) / 2;
@@ -736,7 +685,7 @@ namespace TractionConfiguration
 			{
 				parent.serialCom.SendSettingsSerial(0, Form1.TractionSettings, "QUICK_SETTINGS|");
 			}
-			linkLabelTyreSize.Text = size.ToString() + " " + "in";
+			linkLabelTyreSize.Text = size.ToString() + " in";
 		}
 
 		private void nmABStoothCount_ValueChanged(object sender, EventArgs e)
@@ -769,7 +718,7 @@ namespace TractionConfiguration
 			{
 				parent.serialCom.SendSettingsSerial(0, Form1.TractionSettings, "QUICK_SETTINGS|");
 			}
-			linkLabelTyreSizeRear.Text = size.ToString() + " " + "in";
+			linkLabelTyreSizeRear.Text = size.ToString() + " in";
 		}
 
 		private void nmTCSFrequency_ValueChanged(object sender, EventArgs e)
@@ -1014,8 +963,6 @@ namespace TractionConfiguration
 			int IndexOfLastCol = GetCells()[2];
 			int IndexOfLastRow = GetCells()[3];
 			if ((IndexOfLastCol - IndexOfFirstCol) < 2) return;
-			var startVal = dataGridBottom[IndexOfFirstCol, IndexOfFirstRow].Value.ToString();
-			var endVal = dataGridBottom[IndexOfLastCol, IndexOfLastRow].Value.ToString();
 			for (int i = IndexOfFirstRow; i <= IndexOfLastRow; i++)
 			{
 				slope = (float.Parse(dataGridBottom[IndexOfLastCol, i].Value.ToString())

@@ -197,7 +197,7 @@ namespace TractionConfiguration
             }
             try
             {
-                if (int.Parse(dataGrid3d.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString()) > 32767)
+                if (int.Parse(dataGrid3d.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString()) > short.MaxValue)
                 {
                     dataGrid3d.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = table3d.mapTable[e.RowIndex, e.ColumnIndex];
                 }
@@ -238,13 +238,13 @@ namespace TractionConfiguration
                     {
                         valtable = 100;
                     }
-                    table3d.mapTable[i, j] = byte.Parse(((Convert.ToInt32(valtable)).ToString()));
+                    table3d.mapTable[i, j] = byte.Parse(valtable.ToString());
                 }
             }
 
             for (int j = 0; j < rows; j++)
             {
-                rpmRows[j] = short.Parse((dataGridRPMrows.Rows[j].Cells[0].Value.ToString()));
+                rpmRows[j] = short.Parse(dataGridRPMrows.Rows[j].Cells[0].Value.ToString());
             }
 
             for (int j = 0; j < cols; j++)
@@ -514,25 +514,25 @@ namespace TractionConfiguration
 
                     nmABStoothCount.Value = Form1.TractionSettings.absToothCount == -1 ? 0 : Form1.TractionSettings.absToothCount;
                     nmVSStoothCount.Value =  Form1.TractionSettings.speedSensorToothCount == -1 ? 0 : Form1.TractionSettings.speedSensorToothCount;
-                    nmTCSFrequency.Value = (decimal)Form1.TractionSettings.frequency < nmTCSFrequency.Minimum ? nmTCSFrequency.Minimum : (decimal)Form1.TractionSettings.frequency;
-                    nmDelay.Value = (decimal)Form1.TractionSettings.delayBeforeAction < nmDelay.Minimum ? nmDelay.Minimum : (decimal)Form1.TractionSettings.delayBeforeAction;
+                    nmTCSFrequency.Value = Form1.TractionSettings.frequency < nmTCSFrequency.Minimum ? nmTCSFrequency.Minimum : Form1.TractionSettings.frequency;
+                    nmDelay.Value = Form1.TractionSettings.delayBeforeAction < nmDelay.Minimum ? nmDelay.Minimum : Form1.TractionSettings.delayBeforeAction;
                     linkLabelTyreSize.Text = Form1.TractionSettings.wheelSize.ToString();
                     linkLabelTyreSizeRear.Text = Form1.TractionSettings.wheelSizeRear.ToString();
                     nmTrim.Value = (decimal)Form1.TractionSettings.frontWheelTrim < nmTrim.Minimum ? nmTrim.Minimum : (decimal)Form1.TractionSettings.frontWheelTrim;
                     
                     parent.lblTrim.Visible = Form1.TractionSettings.TrimPotEnabled == 1;
-                    parent.enableTrimPotToolStripMenuItem.Checked = ((ParentForm as frm3DTable)).enableTrimToolStripMenuItem.Checked = Form1.TractionSettings.TrimPotEnabled == 1;
+                    parent.enableTrimPotToolStripMenuItem.Checked = (ParentForm as frm3DTable).enableTrimToolStripMenuItem.Checked = Form1.TractionSettings.TrimPotEnabled == 1;
                     parent.frmtraction3D.rearVsFrontWheelSpeedToolStripMenuItem.Checked = Form1.TractionSettings.Mode == 1;
                     parent.frmtraction3D.rPMSlewRateToolStripMenuItem.Checked = Form1.TractionSettings.Mode == 2;
                     parent.frmtraction3D.rPMSlewRateBToolStripMenuItem.Checked = Form1.TractionSettings.Mode == 3;
                     parent.frmtraction3D.vSSSlewRateToolStripMenuItem.Checked = Form1.TractionSettings.Mode == 4;
                     parent.frmtraction3D.multiStepToolStripMenuItem.Checked = Form1.TractionSettings.Mode == 5;
-                    parent.frmtraction3D.useOutputAsICMOutToolStripMenuItem.Checked = Form1.TractionSettings.OutputMode == 1;
+                    parent.frmtraction3D.useOutputAsICMOutToolStripMenuItem.Checked = Form1.TractionSettings.OutputMode == OutputMode.ASICM;
                     trkRetardvsCut.Value = (Form1.TractionSettings.CutvsRetard == -1 ? 0 : Form1.TractionSettings.CutvsRetard);
                     nmMaxRetard.Value = (Form1.TractionSettings.MaxRetard == -1 ? 0 : Form1.TractionSettings.MaxRetard);
                     nmMinRPM.Value = Form1.TractionSettings.MinRpm < 3000 ? 3000 : Form1.TractionSettings.MinRpm;
                     nmRPMMult.Value = (int)Form1.TractionSettings.RPMNumCyl ==0 ? 4 : (int)Form1.TractionSettings.RPMNumCyl;
-                    ((ParentForm as frm3DTable)).enableRetardToolStripMenuItem.Checked = pnlRetard.Visible = Form1.TractionSettings.RetardEnabled == 1;
+                    (ParentForm as frm3DTable).enableRetardToolStripMenuItem.Checked = pnlRetard.Visible = Form1.TractionSettings.RetardEnabled == 1;
                     AdjustRateLabel();
                     LoadTables();
                     if (loadDataFromDevice) timer1General.Enabled = true;
@@ -594,9 +594,9 @@ namespace TractionConfiguration
                 map = parent.serialCom.GetSlipPercent();
             }else if (Form1.TractionSettings.Mode == 2 || Form1.TractionSettings.Mode == 3)
             {
-                map = (decimal)parent.serialCom.RPMsec;
+                map = parent.serialCom.RPMsec;
             }else if (Form1.TractionSettings.Mode == 4){
-                map = (decimal)parent.serialCom.MphRate;
+                map = parent.serialCom.MphRate;
             }
             
 
@@ -684,7 +684,7 @@ namespace TractionConfiguration
                 return;
             }
 
-            if(Convert.ToInt32(dataGridMap.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) > 32767)
+            if(Convert.ToInt32(dataGridMap.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) > short.MaxValue)
             {
                 MessageBox.Show("The value you entered (" + dataGridMap.Rows[e.RowIndex].Cells[e.ColumnIndex].Value?.ToString() + ") is too large.");
                 dataGridMap.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = mapCols[e.ColumnIndex];
@@ -1068,7 +1068,6 @@ namespace TractionConfiguration
 
         private void InterpolateXY(object sender, EventArgs e)
         {
-            DataGridViewSelectedCellCollection selectedCells = GetCellCollection();
             var m = 0f;
             var b = 0f;
 
@@ -1123,7 +1122,6 @@ namespace TractionConfiguration
 
         private void InterpolateRows(object sender, EventArgs e)
         {
-            DataGridViewSelectedCellCollection selectedCells = GetCellCollection();
             var m = 0f;
             var b = 0f;
 
@@ -1151,7 +1149,6 @@ namespace TractionConfiguration
 
         private void InterpolateColumns(object sender, EventArgs e)
         {
-            DataGridViewSelectedCellCollection selectedCells = GetCellCollection();
             var m = 0f;
             var b = 0f;
 
@@ -1162,8 +1159,6 @@ namespace TractionConfiguration
 
             if (right - left < 2) return;
 
-            var a = dataGrid3d[left, top].Value.ToString();
-            var c = dataGrid3d[right, bottom].Value.ToString();
 
             for (var j = top; j <= bottom; j++)
             {
