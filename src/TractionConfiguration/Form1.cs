@@ -35,7 +35,6 @@ namespace TractionConfiguration
             AutoScaleMode = AutoScaleMode.Font;
 
             KeyPreview = true;
-            KeyPreview = true;
             LoadPorts();
 
             if (Settings.Default.CleanShutDown)
@@ -136,7 +135,7 @@ namespace TractionConfiguration
             {
                 var s = current[index];
 
-                if (!cboPorts.Items.Contains(s.ToString())) cboPorts.Items.Add(s.ToString());
+                if (!cboPorts.Items.Contains(s)) cboPorts.Items.Add(s);
             }
         }
 
@@ -317,9 +316,7 @@ namespace TractionConfiguration
         {
             var avgMph = (MPH1 + MPH2) / 2;
             // total miles travelled        
-            var distCovered = ((double)(avgMph * (timediff.TotalMilliseconds / 3600000)));// hours
-
-            return distCovered;
+            return avgMph * (timediff.TotalMilliseconds / 3600000);// hours
         }
 
         public static double totalDistance = 0.0;
@@ -371,7 +368,7 @@ namespace TractionConfiguration
             startMoving = false;
         }
 
-        private void GenerateCsv(string path, System.Collections.Generic.List<Log> logFileData)
+        private void GenerateCsv(string path, List<Log> logFileData)
         {
             var str = new StringBuilder();
             string titles = "Time,RPM,MPH,DrivenSpeed,Slip,Duty,Trim,RPMs,MPHs,Accel,Distance (feet)";
@@ -413,7 +410,7 @@ namespace TractionConfiguration
         private void dataTimerLog_Tick(object sender, EventArgs e)
         {
             
-            if (LastDataRow.RPM == null) return; ;
+            if (LastDataRow.RPM == null) return;
             if (prevTimeLogStamp == DateTime.MinValue)
                 prevTimeLogStamp = DateTime.Now;
 
@@ -423,7 +420,7 @@ namespace TractionConfiguration
 
             var logItem = new Log
             {
-                Time = LastDataRow.Time.TotalSeconds.ToString() ?? "",
+                Time = LastDataRow.Time.TotalSeconds.ToString(),
                 RPM = LastDataRow.RPM,
                 MPH = LastDataRow.MPH,
                 DrivenSpeed = LastDataRow.DrivenMPH,

@@ -93,7 +93,7 @@ namespace TractionConfiguration
         private void enableTrimToolStripMenuItem_Click(object sender, EventArgs e)
         {
             parent.enableTrimPotToolStripMenuItem.Checked = enableTrimToolStripMenuItem.Checked;
-            Form1.TractionSettings.TrimPotEnabled = enableTrimToolStripMenuItem.Checked ? (byte)1 : (byte)0;
+            Form1.TractionSettings.TrimPotEnabled = enableTrimToolStripMenuItem.Checked ? 1 : 0;
 
             parent.lblTrim.Enabled = enableTrimToolStripMenuItem.Checked;
             parent.lblTrim.Visible = enableTrimToolStripMenuItem.Checked;
@@ -118,7 +118,7 @@ namespace TractionConfiguration
         private void useOutputAsICMOutToolStripMenuItem_Click(object sender, EventArgs e)
         {
             useOutputAsICMOutToolStripMenuItem.Checked = !useOutputAsICMOutToolStripMenuItem.Checked;
-            Form1.TractionSettings.OutputMode = useOutputAsICMOutToolStripMenuItem.Checked ? (byte)1 : (byte)0;
+            Form1.TractionSettings.OutputMode = useOutputAsICMOutToolStripMenuItem.Checked ? DataStructure.OutputMode.ASICM : DataStructure.OutputMode.SPARKRETARD;
             parent.SendSettingsSerial();
         }
 

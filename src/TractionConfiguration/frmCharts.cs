@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using TractionConfiguration.Properties;
@@ -98,8 +97,7 @@ namespace TractionConfiguration
 
         private double GetTotalmillis(DateTime newDateTime, DateTime fromDateTime)
         {
-            var b = (newDateTime - fromDateTime);
-            return b.TotalMilliseconds;
+            return (newDateTime - fromDateTime).TotalMilliseconds;
         }
 
         private void button1_Click(object sender, EventArgs e)
@@ -192,7 +190,7 @@ namespace TractionConfiguration
         {
             var recordsToKeep = Properties.Settings.Default.MaxItemsOnChart;
 
-            if (points.ToArray().Length > recordsToKeep)
+            if (points.Count > recordsToKeep)
             {
                 points.RemoveAt(points.Count - (recordsToKeep + 1));
             }

@@ -10,7 +10,7 @@ namespace TractionConfiguration
         private static readonly int[] markFeet = { 60, 330, 660, 1000, 1320 };
         private static readonly string[] markNames = { "60 ft", "330 ft", "1/8 mile", "1000 ft", "1/4 mile" };
         private readonly Label[] markLabels;
-        private readonly bool[] reached = new bool[5];
+        private readonly bool[] reached = new bool[markFeet.Length];
         private DateTime runStart;
 
         public frmPeformanceStats()
