@@ -31,16 +31,16 @@ namespace Zzzz
         public int HeightOfTick { get; set; } = 5;
         public Color InnerColor { get; set; } = Color.Green;
 
-        private const int Margin = 6;
+        private const int Inset = 6;
         private int Span => Math.Max(1, totalMaximum - totalMinimum);
-        private int ToPixel(int value) => Margin + (int)((long)(value - totalMinimum) * (Width - 2 * Margin) / Span);
-        private int ToValue(int x) => Math.Max(totalMinimum, Math.Min(totalMaximum, totalMinimum + (int)((long)(x - Margin) * Span / Math.Max(1, Width - 2 * Margin))));
+        private int ToPixel(int value) => Inset + (int)((long)(value - totalMinimum) * (Width - 2 * Inset) / Span);
+        private int ToValue(int x) => Math.Max(totalMinimum, Math.Min(totalMaximum, totalMinimum + (int)((long)(x - Inset) * Span / Math.Max(1, Width - 2 * Inset))));
 
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
             int top = 2, barBottom = top + HeightOfBar;
-            e.Graphics.FillRectangle(Brushes.LightGray, Margin, top, Width - 2 * Margin, HeightOfBar);
+            e.Graphics.FillRectangle(Brushes.LightGray, Inset, top, Width - 2 * Inset, HeightOfBar);
             int x1 = ToPixel(rangeMinimum), x2 = ToPixel(rangeMaximum);
             using (var inner = new SolidBrush(InnerColor))
                 e.Graphics.FillRectangle(inner, x1, top, Math.Max(1, x2 - x1), HeightOfBar);
@@ -48,7 +48,7 @@ namespace Zzzz
                 e.Graphics.FillRectangle(Brushes.DimGray, x - 2, 0, 5, Math.Min(Height, HeightOfMark));
             for (int i = 0; i <= DivisionNum; i++)
             {
-                int x = Margin + i * (Width - 2 * Margin) / Math.Max(1, DivisionNum);
+                int x = Inset + i * (Width - 2 * Inset) / Math.Max(1, DivisionNum);
                 e.Graphics.DrawLine(Pens.Black, x, barBottom, x, barBottom + HeightOfTick);
             }
         }
