@@ -940,7 +940,6 @@ namespace TractionConfiguration
 			int IndexOfLastCol = GetCells()[2];
 			int IndexOfLastRow = GetCells()[3];
 			if ((IndexOfLastRow - IndexOfFirstRow) < 2) return;
-			if ((IndexOfLastRow - IndexOfFirstRow) < 2) return;
 			for (int i = IndexOfFirstCol; i <= IndexOfLastCol; i++)
 			{
 				slope = (float.Parse(dataGridBottom[i, IndexOfLastRow].Value.ToString())

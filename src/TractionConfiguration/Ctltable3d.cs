@@ -1130,7 +1130,7 @@ namespace TractionConfiguration
             var right = GetCells()[2];
             var bottom = GetCells()[3];
 
-            if (bottom - top < 2 || bottom - top < 2) return;
+            if (bottom - top < 2) return;
 
             {
                 for (var i = left; i <= right; i++)
