@@ -35,6 +35,13 @@ namespace TractionConfiguration
         public void btnUpload_Click(object sender, EventArgs e)
         {
             dataGridShift.EndEdit();
+            foreach (DataGridViewRow row in dataGridShift.Rows)
+                foreach (DataGridViewCell cell in row.Cells)
+                    if (!int.TryParse(Convert.ToString(cell.Value), out _))
+                    {
+                        MessageBox.Show("The shift points must be whole numbers (" + cell.Value + ")");
+                        return;
+                    }
             var s = Form1.TractionSettings;
             s.shiftPoint1 = Cell(0, 0); s.shiftPoint1B = Cell(0, 1); s.shiftPointRPM1 = Cell(0, 2);
             s.shiftPoint2 = Cell(1, 0); s.shiftPoint2B = Cell(1, 1); s.shiftPointRPM2 = Cell(1, 2);

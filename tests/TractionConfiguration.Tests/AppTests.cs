@@ -300,6 +300,14 @@ namespace TractionConfiguration.Tests
             {
                 var form = new frmShiftPoints(Form);
                 form.Show();
+                // a shift point that is no whole number is refused with its message, and none is changed
+                var first = Form1.TractionSettings.shiftPoint1;
+                form.dataGridShift[0, 0].Value = first + 1;
+                form.dataGridShift[2, 3].Value = "7100.5";
+                AnswerOk();
+                form.btnUpload_Click(null, null);
+                Assert.Equal(first, Form1.TractionSettings.shiftPoint1);
+
                 form.dataGridShift[0, 0].Value = 45;
                 form.dataGridShift[2, 3].Value = 7100;
                 form.btnUpload_Click(null, null);
