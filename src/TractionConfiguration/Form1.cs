@@ -258,6 +258,7 @@ namespace TractionConfiguration
             catch (InvalidOperationException)
             {
                 MessageBox.Show("No connection: the port is closed. Check USB cable (unplug/plug)");
+                return;
             }
             if (TractionSettings.ControlMode == 1) Show2DTable();
             else { Show3DTable(); }
@@ -304,7 +305,7 @@ namespace TractionConfiguration
         {
             if ((e.Modifiers == Keys.Control) && (e.KeyCode == Keys.Space))
             {
-                StartStopLog();
+                startLogCtrlShiftRToolStripMenuItem_Click(null, null);
             }
 
         }
@@ -324,7 +325,7 @@ namespace TractionConfiguration
         private double prevSpeed = 0.0;
         private void StartStopLog()
         {
-            totalDistance = distanceCovered = 0.0;
+            totalDistance = distanceCovered = prevSpeed = 0.0;
             prevTimeLogStamp = DateTime.Now;
 
             
@@ -562,8 +563,11 @@ namespace TractionConfiguration
 
         private void helpToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            OpenWithSystem(Path.Combine(System.Windows.Forms.Application.StartupPath, "resources", "tcs_manual.pdf"));
-            OpenWithSystem(@"https://downloads.example/files/TCS_Manual.pdf");
+            var manual = Path.Combine(System.Windows.Forms.Application.StartupPath, "resources", "tcs_manual.pdf");
+            if (File.Exists(manual))
+                OpenWithSystem(manual);
+            else
+                OpenWithSystem(@"https://downloads.example/files/TCS_Manual.pdf");
         }
 
         private void btnBoost_Click(object sender, EventArgs e)
@@ -583,6 +587,7 @@ namespace TractionConfiguration
             catch (InvalidOperationException)
             {
                 MessageBox.Show("No connection: the port is closed. Check USB cable (unplug/plug)");
+                return;
             }
             if (frmboost == null || frmboost.IsDisposed)
             {

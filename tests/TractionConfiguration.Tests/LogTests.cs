@@ -62,8 +62,9 @@ namespace TractionConfiguration.Tests
                 Assert.True(Form1.logStarted);
                 Assert.Same(table, Form.frmtraction3D); // the open table form is kept, not read again
                 Ui.Pump(1500);
-                Ui.Call(Form, "startLogCtrlShiftRToolStripMenuItem_Click", null, null);
+                Ui.Call(Form, "Form1_KeyDown", null, new KeyEventArgs(Keys.Control | Keys.Space)); // stopped by its key
                 Assert.False(Form1.logStarted);
+                Assert.Equal("Start log (CTRL+Space)", Ui.Get<ToolStripMenuItem>(Form, "startLogCtrlShiftRToolStripMenuItem").Text);
 
                 var csv = Directory.GetFiles(folder, "*.csv").Except(before).Single();
                 var rows = File.ReadAllLines(csv).Skip(1).Select(l => l.TrimEnd(',').Split(',')).ToList();
@@ -178,13 +179,21 @@ namespace TractionConfiguration.Tests
             Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
             Environment.SetEnvironmentVariable("PATH", bin + ":" + Environment.GetEnvironmentVariable("PATH"));
 
-            Ui.Run(() => Ui.Call(Form, "helpToolStripMenuItem1_Click", null, null));
             var manual = Path.Combine(Application.StartupPath, "resources", "tcs_manual.pdf");
-            var end = DateTime.Now.AddSeconds(5);
-            while (!File.Exists(record) && DateTime.Now < end) System.Threading.Thread.Sleep(50);
-            System.Threading.Thread.Sleep(300);
-            Assert.Contains(manual, File.ReadAllLines(record));
-            Assert.True(File.Exists(manual));
+            Func<string[]> help = () =>
+            {
+                File.Delete(record);
+                Ui.Run(() => Ui.Call(Form, "helpToolStripMenuItem1_Click", null, null));
+                var end = DateTime.Now.AddSeconds(5);
+                while (!File.Exists(record) && DateTime.Now < end) System.Threading.Thread.Sleep(50);
+                System.Threading.Thread.Sleep(300);
+                return File.ReadAllLines(record);
+            };
+            Assert.Equal(new[] { manual }, help());
+            // without the manual beside the program, the online one is opened instead
+            File.Move(manual, manual + ".away");
+            try { Assert.Equal(new[] { "https://downloads.example/files/TCS_Manual.pdf" }, help()); }
+            finally { File.Move(manual + ".away", manual); }
         }
     }
 }
