@@ -96,7 +96,7 @@ public class SerialCom
         }
         catch (Exception e)
         {
-            return;
+            throw new InvalidOperationException(e.Message, e);
         }
 
         TractionSettings tempSettings = new TractionSettings();
@@ -289,54 +289,48 @@ public class SerialCom
 
     private void _SendSettingsSerialByTable(Table3d table)
     {
-        DateTime timeout = DateTime.Now.AddSeconds(1);
         for (int j = 0; j < table.RPMrows.Length; j++)
         {
             port.Write(table.RPMrows[j].ToString() + "|");
-            WaitforACKTimeout(timeout);
+            if (WaitforACKTimeout(DateTime.Now.AddSeconds(1))) throw new TimeoutException("No acknowledgement");
         }
 
-        timeout = DateTime.Now.AddSeconds(1);
         for (int j = 0; j < table.mapCols.Length; j++)
         {
             port.Write(table.mapCols[j].ToString() + "|");
-            WaitforACKTimeout(timeout);
+            if (WaitforACKTimeout(DateTime.Now.AddSeconds(1))) throw new TimeoutException("No acknowledgement");
         }
 
-        timeout = DateTime.Now.AddSeconds(1);
         for (int j = 0; j < table.RPMrows.Length; j++)
         {
             for (int i = 0; i < table.mapCols.Length; i++)
             {
                 port.Write(table.mapTable[j, i].ToString() + "|");
-                WaitforACKTimeout(timeout);
+                if (WaitforACKTimeout(DateTime.Now.AddSeconds(1))) throw new TimeoutException("No acknowledgement");
             }
         }
     }
 
     private void _SendSettingsSerialByTable(Table2d table)
     {
-        DateTime timeout = DateTime.Now.AddSeconds(1);
         for (int j = 0; j < table.RPMrows.Length; j++)
         {
             port.Write(table.RPMrows[j].ToString() + "|");
-            WaitforACKTimeout(timeout);
+            if (WaitforACKTimeout(DateTime.Now.AddSeconds(1))) throw new TimeoutException("No acknowledgement");
         }
 
-        timeout = DateTime.Now.AddSeconds(1);
         for (int j = 0; j < table.mapCols.Length; j++)
         {
             port.Write(table.mapCols[j].ToString() + "|");
-            WaitforACKTimeout(timeout);
+            if (WaitforACKTimeout(DateTime.Now.AddSeconds(1))) throw new TimeoutException("No acknowledgement");
         }
 
-        timeout = DateTime.Now.AddSeconds(1);
         for (int j = 0; j < table.RPMrows.Length; j++)
         {
             for (int i = 0; i < table.mapCols.Length; i++)
             {
                 port.Write(table.mapTable[j, i].ToString() + "|");
-                WaitforACKTimeout(timeout);
+                if (WaitforACKTimeout(DateTime.Now.AddSeconds(1))) throw new TimeoutException("No acknowledgement");
             }
         }
     }
@@ -501,6 +495,7 @@ public class SerialCom
 
     public void ReadData()
     {
+        s = null;
         if (!port.IsOpen)
         {
             try

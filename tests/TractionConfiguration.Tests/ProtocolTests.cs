@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Globalization;
+using System.Linq;
 using System.Threading;
 using Newtonsoft.Json;
 using TractionConfiguration.DataStructure;
@@ -51,6 +52,8 @@ namespace TractionConfiguration.Tests
                 com.ReadSettingsSerial(ref read);
                 com.Close();
                 Assert.Equal(JsonConvert.SerializeObject(sent), JsonConvert.SerializeObject(read));
+                // a read request that cannot be written fails as the port being closed, not as settings read
+                Assert.Throws<InvalidOperationException>(() => com.ReadSettingsSerial(ref read));
             }
         }
 
@@ -84,6 +87,26 @@ namespace TractionConfiguration.Tests
                 Assert.Equal(0m, com.GetSlipPercent());   // damaged SLP skipped
                 Assert.Equal(0m, com.GetTrueVSS());       // damaged ABS skipped
             }
+        }
+
+        [Fact]
+        public void LiveValues_OnceThePortIsGone_AreNotReadAgainFromTheLastFrame()
+        {
+            // the rear speed is the average of the last three frames: reading one frame again moves it
+            var frames = DeviceStandIn.Frames(Enumerable.Range(1, 9).Select(i => "VER1.3TABS" + i * 10 + "TRPM3000T").ToArray());
+            var device = new DeviceStandIn("/dev/ttyUSB3", frames);
+            var com = new SerialCom("/dev/ttyUSB3");
+            for (int i = 0; i < 6; i++)
+            {
+                Thread.Sleep(150);
+                com.ReadData();
+            }
+            com.Close();
+            device.Dispose();
+            var speed = com.GetTrueVSS();
+            for (int i = 0; i < 3; i++) com.ReadData();
+            Assert.True(speed > 0);
+            Assert.Equal(speed, com.GetTrueVSS());
         }
 
         [Fact]
@@ -130,6 +153,13 @@ namespace TractionConfiguration.Tests
                 var com = new SerialCom("/dev/ttyUSB5");
                 Assert.True(com.port.IsOpen);
                 Assert.False(com.SendSettingsSerial(0, new TractionSettings()));
+                com.Close();
+            }
+            // a table sent to a unit that only streams its live frames, without one acknowledgement
+            using (new DeviceStandIn("/dev/ttyUSB5", program: "while printf TKMABS10TDTY12T; do sleep 0.1; done"))
+            {
+                var com = new SerialCom("/dev/ttyUSB5");
+                Assert.False(com.SendSettingsSerial(1, new TractionSettings()));
                 com.Close();
             }
         }
