@@ -272,7 +272,7 @@ namespace TractionConfiguration
         foreach (DataGridViewCell cell in dataGrid3d.SelectedCells)
         {
           if (int.Parse(cell.Value.ToString()) >= 100)
-            return;
+            continue;
           cell.Value = 1 + int.Parse(cell.Value.ToString());
           cell.Style.BackColor = Helpers.GetBackColorGradient(cell.Value, 0, 100);
           e.SuppressKeyPress = true;
@@ -286,7 +286,7 @@ namespace TractionConfiguration
         foreach (DataGridViewCell cell in dataGrid3d.SelectedCells)
         {
           if (int.Parse(cell.Value.ToString()) <= 0)
-            return;
+            continue;
           cell.Value = -1 + int.Parse(cell.Value.ToString());
           e.SuppressKeyPress = true;
           cell.Style.BackColor = Helpers.Rainbow(100, Convert.ToInt32(cell.Value));
@@ -300,7 +300,7 @@ namespace TractionConfiguration
         //Paste copied values starting at the current cell with ctrl + v
         try
         {
-          string[] pastedRows = Clipboard.GetText().Split('\n');
+          string[] pastedRows = Clipboard.GetText().TrimEnd().Split('\n');
           int rowIndex = dataGrid3d.CurrentCell.RowIndex;
           int colIndex = dataGrid3d.CurrentCell.ColumnIndex;
           for (int j = 0; j < pastedRows.Length; j++)
@@ -314,7 +314,7 @@ namespace TractionConfiguration
                   {
                       dataGrid3d[colIndex, rowIndex].Value = byte.Parse(pastedRowCells[i]);
                   }
-                  catch
+                  catch (ArgumentOutOfRangeException)
                   {
                   }
                   colIndex++;
@@ -322,7 +322,7 @@ namespace TractionConfiguration
               rowIndex++;
           }
         }
-        catch (FormatException)
+        catch (Exception ex) when (ex is FormatException || ex is OverflowException)
         {
             MessageBox.Show("Error pasting copied values. Ensure only numbers are copied", "Error Pasting");
         }
@@ -405,7 +405,7 @@ namespace TractionConfiguration
       }
       else
         inpV.value = Convert.ToInt32(dgv.SelectedCells[0].Value);
-      inpV.ShowDialog();
+      if (inpV.ShowDialog() != DialogResult.OK) return;
       decimal value = inpV.value;
       foreach (DataGridViewCell cell in dgv.SelectedCells)
       {
@@ -527,11 +527,11 @@ namespace TractionConfiguration
                 rbModifyWGDC.Checked = Form1.TractionSettings.boostDutyMode == 0;
                 rbOverrideWGDC.Checked = Form1.TractionSettings.boostDutyMode == 1;
                 LoadTables();
-                if (wasEnabled)
-                {
-                    timer1General.Enabled = true;
-                }
                 IsDataLoaded = true;
+            }
+            if (wasEnabled)
+            {
+                timer1General.Enabled = true;
             }
       }
       catch (Exception ex)
@@ -614,13 +614,14 @@ namespace TractionConfiguration
       if (!short.TryParse(Convert.ToString(dataGridRPMrows.Rows[e.RowIndex].Cells[e.ColumnIndex].Value), out _))
         dataGridRPMrows.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = rpmRows[e.RowIndex];
       //should no ever allow a value to be less than the previous row
-      if (e.RowIndex > 1)
+      if (e.RowIndex > 0)
       {
         int curval =  Convert.ToInt32(dataGridRPMrows.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
         int prevval =  Convert.ToInt32(dataGridRPMrows.Rows[e.RowIndex - 1].Cells[e.ColumnIndex].Value);
         if (curval < prevval)
         {
           MessageBox.Show("The RPM you edit cannot be less than the previous RPM");
+          dataGridRPMrows.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = rpmRows[e.RowIndex];
           return;
         }
       }
@@ -637,10 +638,11 @@ namespace TractionConfiguration
         dataGridMap.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = mapCols[e.ColumnIndex];
 
       //should no ever allow a value to be less than the previous column
-      if (e.ColumnIndex > 1)
+      if (e.ColumnIndex > 0)
         if (Convert.ToInt32(dataGridMap.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) < Convert.ToInt32(dataGridMap.Rows[e.RowIndex].Cells[e.ColumnIndex - 1].Value))
         {
           MessageBox.Show("The value of the cell you just changed cannot be less than the previous cell");
+          dataGridMap.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = mapCols[e.ColumnIndex];
           return;
         }
 
@@ -688,7 +690,7 @@ namespace TractionConfiguration
       }
       //Equal sign to input a given value
       if (e.KeyChar == '=')
-        EditCells(sender, 40000);
+        EditCells(sender, short.MaxValue);
       EndEdit();
     }
 
@@ -831,7 +833,7 @@ namespace TractionConfiguration
         foreach (DataGridViewCell cell in dataGrid3d.SelectedCells)
         {
           if (int.Parse(cell.Value.ToString()) < 1)
-            return;
+            continue;
         cell.Value = -1 + int.Parse(cell.Value.ToString()) >= 0 ? -1 + int.Parse(cell.Value.ToString()) : 0;
         cell.Style.BackColor = Helpers.GetBackColorGradient(cell.Value, 0, 100);
         }
@@ -849,7 +851,7 @@ namespace TractionConfiguration
         foreach (DataGridViewCell cell in dataGrid3d.SelectedCells)
         {
           if (int.Parse(cell.Value.ToString()) >= 100)
-            return;
+            continue;
         cell.Value = 1 + int.Parse(cell.Value.ToString());
         cell.Style.BackColor = Helpers.GetBackColorGradient(cell.Value, 0, 100);
         }

@@ -19,8 +19,9 @@ namespace TractionConfiguration
 		public Table3dType table3DType;
 		private int prevRow;
 		private int prevCol;
-		private void Time_Elapsed(object sender, ElapsedEventArgs e)
+		private void Time_Elapsed(object sender, EventArgs e)
 		{
+			if (parent?.serialCom == null) return;
 			LastDataRow.Duty = parent.serialCom.GettractionDuty().ToString();
 			LastDataRow.RPM = parent.serialCom.GetRPM().ToString();
 			LastDataRow.MPH = parent.serialCom.GetTrueVSS().ToString();
@@ -33,7 +34,7 @@ namespace TractionConfiguration
 			LastDataRow.Trim = parent.serialCom.GetTrim().ToString();
 		}
 
-		public string TopLabel { get { return lblMPH.Text; } set { lblMPH.Text = "Speed (MPH)"; } }
+		public string TopLabel { get { return lblMPH.Text; } set { lblMPH.Text = value; } }
 		public string BottomLabel { get { return lblMaxRPM.Text; } set { lblMaxRPM.Text = value; } }
 		private bool boostMode;
 		public bool BoostMode
@@ -64,8 +65,8 @@ namespace TractionConfiguration
 			else
 			{
 				timerSTatusChange.Enabled = timerTrackRenable.Enabled = true;
-				var lastDataRowTimer = new System.Timers.Timer() { Interval = 1 };
-				lastDataRowTimer.Elapsed += Time_Elapsed;
+				var lastDataRowTimer = new System.Windows.Forms.Timer(components) { Interval = 1 };
+				lastDataRowTimer.Tick += Time_Elapsed;
 				lastDataRowTimer.Start();
 			}
 		}
@@ -223,6 +224,7 @@ namespace TractionConfiguration
 				{
 					int valueTest = Convert.ToInt32(dataGridBottom.Rows[i].Cells[k].Value);
 					if (valueTest < 0) valueTest = 0;
+					if (valueTest > short.MaxValue) valueTest = short.MaxValue;
 					_table2d.mapTable[i, k] = short.Parse(valueTest.ToString());
 				}
 			}
@@ -281,7 +283,7 @@ namespace TractionConfiguration
 				foreach (DataGridViewCell cell in dataGridBottom.SelectedCells)
 				{
 					if (int.Parse(cell.Value.ToString()) <= 0)
-						return;
+						continue;
 					cell.Value = -1 + int.Parse(cell.Value.ToString());
 					e.SuppressKeyPress = true;
 					cell.Style.BackColor = Color.White;
@@ -292,7 +294,7 @@ namespace TractionConfiguration
 			{
 				try
 				{
-					string[] strarr = Clipboard.GetText().Split('\n');
+					string[] strarr = Clipboard.GetText().TrimEnd().Split('\n');
 					int startRow = dataGridBottom.CurrentCell.RowIndex;
 					int startCol = dataGridBottom.CurrentCell.ColumnIndex;
 					for (int i = 0; i < strarr.Length; i++)
@@ -306,14 +308,14 @@ namespace TractionConfiguration
 							{
 								dataGridBottom[startCol, startRow].Value = int.Parse(strcellarr[k]);
 							}
-							catch { }
+							catch (ArgumentOutOfRangeException) { }
 
 							startCol++;
 						}
 						startRow++;
 					}
 				}
-				catch (FormatException)
+				catch (Exception ex) when (ex is FormatException || ex is OverflowException)
 				{
 					MessageBox.Show("Error pasting copied values. Ensure only numbers are copied", "Error Pasting");
 				}
@@ -509,12 +511,13 @@ namespace TractionConfiguration
 		{
 			if (!int.TryParse(Convert.ToString(dataGridTop.Rows[e.RowIndex].Cells[e.ColumnIndex].Value), out _))
 				dataGridTop.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = mapCols[e.ColumnIndex];
-			if (e.ColumnIndex > 1)
+			if (e.ColumnIndex > 0)
 			{
 				if (Convert.ToInt32(dataGridTop.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) <
 						Convert.ToInt32(dataGridTop.Rows[e.RowIndex].Cells[e.ColumnIndex - 1].Value))
 				{
 					MessageBox.Show("The value of the cell you just changed cannot be less than the previous cell");
+					dataGridTop.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = mapCols[e.ColumnIndex];
 					return;
 				}
 			}
@@ -651,8 +654,8 @@ namespace TractionConfiguration
 			timerTrackRenable.Start();
 			foreach (DataGridViewCell cell in dataGridBottom.SelectedCells)
 			{
-				if (int.Parse(cell.Value.ToString()) >= 15000)
-					return;
+				if (int.Parse(cell.Value.ToString()) <= 0)
+					continue;
 				cell.Value = (-100 + int.Parse(cell.Value.ToString())) >= 0 ? -100 + int.Parse(cell.Value.ToString()) : 0;
 				cell.Style.BackColor = Color.White;
 			}
@@ -667,7 +670,7 @@ namespace TractionConfiguration
 			foreach (DataGridViewCell cell in dataGridBottom.SelectedCells)
 			{
 				if (int.Parse(cell.Value.ToString()) >= 15000)
-					return;
+					continue;
 				cell.Value = 100 + int.Parse(cell.Value.ToString());
 				cell.Style.BackColor = Color.White;
 			}
@@ -758,7 +761,6 @@ namespace TractionConfiguration
 
 		{
 			Form1.TractionSettings.frontWheelTrim = (double)nmTrim.Value;
-			parent.serialCom.SendSettingsSerial(0, Form1.TractionSettings, "QUICK_SETTINGS|");
 			if (IsDataLoaded)
 			{
 				parent.serialCom.SendSettingsSerial(0, Form1.TractionSettings, "QUICK_SETTINGS|");
@@ -790,7 +792,6 @@ namespace TractionConfiguration
 			lblIgCutVal.Text = trkRetardvsCut.Value.ToString();
 			lblRetardVal.Text = (100 - trkRetardvsCut.Value).ToString();
 			Form1.TractionSettings.CutvsRetard = trkRetardvsCut.Value;
-			parent.serialCom.SendSettingsSerial(0, Form1.TractionSettings, "QUICK_SETTINGS|");
 			if (IsDataLoaded)
 			{
 				parent.serialCom.SendSettingsSerial(0, Form1.TractionSettings, "QUICK_SETTINGS|");

@@ -278,7 +278,7 @@ namespace TractionConfiguration
 
                 foreach (DataGridViewCell cell in dataGrid3d.SelectedCells)
                 {
-                    if (int.Parse(cell.Value.ToString()) >= 100) return;
+                    if (int.Parse(cell.Value.ToString()) >= 100) continue;
 
                     cell.Value = 1 + int.Parse(cell.Value.ToString());
                     cell.Style.BackColor = Helpers.GetBackColorGradient(cell.Value, 0, 100);
@@ -294,7 +294,7 @@ namespace TractionConfiguration
 
                 foreach (DataGridViewCell cell in dataGrid3d.SelectedCells)
                 {
-                    if (int.Parse(cell.Value.ToString()) <= 0) return;
+                    if (int.Parse(cell.Value.ToString()) <= 0) continue;
 
                     cell.Value = -1 + int.Parse(cell.Value.ToString());
                     e.SuppressKeyPress = true;
@@ -308,7 +308,7 @@ namespace TractionConfiguration
             {
                 try
                 {
-                    string s = Clipboard.GetText();
+                    string s = Clipboard.GetText().TrimEnd();
                     string[] lines = s.Split('\n');
                     int iRow = dataGrid3d.CurrentCell.RowIndex;
                     int iCol = dataGrid3d.CurrentCell.ColumnIndex;
@@ -325,7 +325,7 @@ namespace TractionConfiguration
                             {
                                 dataGrid3d[iCol, iRow].Value = byte.Parse(cells[j]);
                             }
-                            catch
+                            catch (ArgumentOutOfRangeException)
                             {
 
                             }
@@ -335,7 +335,7 @@ namespace TractionConfiguration
                     }
 
                 }
-                catch (FormatException)
+                catch (Exception ex) when (ex is FormatException || ex is OverflowException)
                 {
                     MessageBox.Show("Error pasting copied values. Ensure only numbers are copied", "Error Pasting");
                 }
@@ -420,7 +420,7 @@ namespace TractionConfiguration
             {
                 inputBox.value = Convert.ToInt32(dgv1.SelectedCells[0].Value);
             }
-            inputBox.ShowDialog();
+            if (inputBox.ShowDialog() != DialogResult.OK) return;
 
             decimal num = inputBox.value;
 
@@ -535,10 +535,10 @@ namespace TractionConfiguration
                     (ParentForm as frm3DTable).enableRetardToolStripMenuItem.Checked = pnlRetard.Visible = Form1.TractionSettings.RetardEnabled == 1;
                     AdjustRateLabel();
                     LoadTables();
-                    if (loadDataFromDevice) timer1General.Enabled = true;
 
                     IsDataLoaded = true;
                 }
+                if (loadDataFromDevice) timer1General.Enabled = true;
 
             }
             catch (Exception e)
@@ -597,6 +597,8 @@ namespace TractionConfiguration
                 map = parent.serialCom.RPMsec;
             }else if (Form1.TractionSettings.Mode == 4){
                 map = parent.serialCom.MphRate;
+            }else if (Form1.TractionSettings.Mode == 5){
+                map = parent.serialCom.GetRPM();
             }
             
 
@@ -657,9 +659,10 @@ namespace TractionConfiguration
         {
             if (!short.TryParse(Convert.ToString(dataGridRPMrows.Rows[e.RowIndex].Cells[e.ColumnIndex].Value), out _))
                 dataGridRPMrows.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = rpmRows[e.RowIndex];
-            if(e.RowIndex > 1 && Convert.ToInt32(dataGridRPMrows.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) < Convert.ToInt32(dataGridRPMrows.Rows[e.RowIndex - 1].Cells[e.ColumnIndex].Value))
+            if(e.RowIndex > 0 && Convert.ToInt32(dataGridRPMrows.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) < Convert.ToInt32(dataGridRPMrows.Rows[e.RowIndex - 1].Cells[e.ColumnIndex].Value))
             {
                 MessageBox.Show("The RPM you edit cannot be less than the previous RPM");
+                dataGridRPMrows.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = rpmRows[e.RowIndex];
                 return;
             }
        
@@ -678,9 +681,10 @@ namespace TractionConfiguration
             if (!int.TryParse(Convert.ToString(dataGridMap.Rows[e.RowIndex].Cells[e.ColumnIndex].Value), out _))
                 dataGridMap.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = mapCols[e.ColumnIndex];
 
-            if (e.ColumnIndex > 1 && Convert.ToInt32(dataGridMap.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) < Convert.ToInt32(dataGridMap.Rows[e.RowIndex].Cells[e.ColumnIndex - 1].Value))
+            if (e.ColumnIndex > 0 && Convert.ToInt32(dataGridMap.Rows[e.RowIndex].Cells[e.ColumnIndex].Value) < Convert.ToInt32(dataGridMap.Rows[e.RowIndex].Cells[e.ColumnIndex - 1].Value))
             {
                 MessageBox.Show("The value of the cell you just changed cannot be less than the previous cell");
+                dataGridMap.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = mapCols[e.ColumnIndex];
                 return;
             }
 
@@ -739,7 +743,7 @@ namespace TractionConfiguration
 
             if (e.KeyChar == '=')
             {
-                EditCells(sender, 40000);
+                EditCells(sender, short.MaxValue);
             }
             EndEdit();
         }
@@ -880,7 +884,7 @@ namespace TractionConfiguration
             if (chkLiveTracking.Checked) timerTrackRenable.Start();
             foreach (DataGridViewCell cell in dataGrid3d.SelectedCells)
             {
-                if (int.Parse(cell.Value.ToString()) < 1) return;
+                if (int.Parse(cell.Value.ToString()) < 1) continue;
 
                 cell.Value = -1 + int.Parse(cell.Value.ToString()) >= 0 ? -1 + int.Parse(cell.Value.ToString()) : 0;
        
@@ -898,7 +902,7 @@ namespace TractionConfiguration
             if (chkLiveTracking.Checked) timerTrackRenable.Start();
             foreach (DataGridViewCell cell in dataGrid3d.SelectedCells)
             {
-                if (int.Parse(cell.Value.ToString()) >= 100) return;
+                if (int.Parse(cell.Value.ToString()) >= 100) continue;
 
                 cell.Value = 1 + int.Parse(cell.Value.ToString());
                 cell.Style.BackColor = Helpers.GetBackColorGradient(cell.Value, 0, 100);

@@ -106,7 +106,7 @@ namespace TractionConfiguration
             if (step == 0)
                 return Color.FromArgb(154, 245, 245);
 
-            return ColorInterpolator.InterpolateColor(new Color[] { Color.Aqua, Color.Aqua, Color.Lime, Color.Yellow, Color.Orange, Color.Red}, step / 100.0);
+            return ColorInterpolator.InterpolateColor(new Color[] { Color.Aqua, Color.Aqua, Color.Lime, Color.Yellow, Color.Orange, Color.Red}, step / (double)numOfSteps);
         }
 
         private long map(long x, long in_min, long in_max, long out_min, long out_max)

@@ -144,6 +144,7 @@ namespace TractionConfiguration
             else 
             { 
                 Form1.TractionSettings.RetardEnabled = 0; 
+                ctltable2d1.pnlRetard.Visible = false;
             }
             parent.SendSettingsSerial();
         }

@@ -42,13 +42,54 @@ namespace TractionConfiguration.Tests
             });
         }
 
-        // Answers the next message box with OK.
+        // Answers the next message box with OK; its title is kept in Answered.
+        private static string Answered;
         private static void AnswerOk() => Ui.AnswerDialog(box =>
         {
             var ok = box.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "OK");
+            if (ok != null) Answered = box.Text;
             ok?.PerformClick();
             return ok != null;
         });
+
+        // Pastes the text into the grid at its current cell (Ctrl+V); returns the title of the message shown.
+        private static string Paste(Control ctl, DataGridView grid, string text)
+        {
+            Clipboard.SetText(text);
+            Answered = null;
+            AnswerOk();
+            Ui.Call(ctl, "dataGrid3d_KeyDown", grid, new KeyEventArgs(Keys.Control | Keys.V));
+            Ui.PumpUntil(() => Answered != null, 1000);
+            return Answered;
+        }
+
+        // A second axis value typed below the first is refused (after its message) and put back.
+        private static void AssertSecondBelowFirstIsPutBack(DataGridViewCell first, DataGridViewCell second)
+        {
+            var was = first.Value.ToString();
+            var value = int.Parse(second.Value.ToString());
+            TypeInto(first, (value + 2).ToString());
+            AnswerOk();
+            Assert.Equal(value.ToString(), TypeInto(second, (value + 1).ToString()));
+            TypeInto(first, was);
+        }
+
+        // Answers the next value prompt: OK with the largest value it takes, or Cancel.
+        private static void AnswerPrompt(bool ok) => Ui.AnswerDialog(form =>
+        {
+            if (!(form is InputBox box) || !box.Visible) return false;
+            box.numericUpDown1.Value = box.numericUpDown1.Maximum;
+            (ok ? box.AcceptButton : box.CancelButton).PerformClick();
+            return true;
+        });
+
+        // Selects the cells and presses Shift+Up on the grid.
+        private static void ShiftUp(Control ctl, DataGridView grid, params DataGridViewCell[] cells)
+        {
+            grid.ClearSelection();
+            foreach (var cell in cells) cell.Selected = true;
+            Ui.Call(ctl, "dataGrid3d_KeyDown", grid, new KeyEventArgs(Keys.Shift | Keys.Up));
+        }
 
         // Types the text into a cell as the user does (F2, the text, Enter); returns what the cell holds then.
         private static string TypeInto(DataGridViewCell cell, string text)
@@ -155,6 +196,45 @@ namespace TractionConfiguration.Tests
                 Assert.Equal(table[2, 3].ToString(), ctl.dataGrid3d[3, 2].Value.ToString());
                 // and so is an axis cell left empty or too large for the unit (the axes take digits only)
                 AssertAxisCellsArePutBack(ctl.dataGridRPMrows, ctl.dataGridMap);
+
+                // Shift+Up raises the selected cells below 100 and sends them, a cell at 100 among them or not
+                ShiftUp(ctl, ctl.dataGrid3d, ctl.dataGrid3d[0, 0], ctl.dataGrid3d[2, 0]);
+                var raised = table[0, 2] + 1;
+                Assert.Equal(raised, app.ReadBack().tractionTable.mapTable[0, 2]);
+                // a value prompt answered Cancel leaves the cells as they were
+                AnswerPrompt(false);
+                Ui.Call(ctl, "dataGrid3d_KeyPress", ctl.dataGrid3d, new KeyPressEventArgs('7'));
+                Assert.Equal(raised.ToString(), ctl.dataGrid3d[2, 0].Value.ToString());
+
+                // an axis value below the one before it is refused and put back, the second one too
+                var rows = ctl.dataGridRPMrows;
+                AssertSecondBelowFirstIsPutBack(rows[0, 0], rows[0, 1]);
+                AssertSecondBelowFirstIsPutBack(ctl.dataGridMap[0, 0], ctl.dataGridMap[1, 0]);
+                // the prompt of the RPM axis goes up to the largest RPM the unit stores
+                rows.ClearSelection();
+                rows[0, rows.RowCount - 1].Selected = true;
+                AnswerPrompt(true);
+                Ui.Call(ctl, "dataGridRPMrows_KeyPress", rows, new KeyPressEventArgs('='));
+                Assert.Equal(short.MaxValue, app.ReadBack().tractionTable.RPMrows[rows.RowCount - 1]);
+                Form.serialCom.SendSettingsSerial(1, new TractionSettings());
+            });
+        }
+
+        [Fact]
+        public void LiveTracking_InMultistepMode_FollowsTheRpmAcrossTheColumns()
+        {
+            Ui.Run(() =>
+            {
+                var ctl = Open3dTable();
+                var mode = Form1.TractionSettings.Mode;
+                Form1.TractionSettings.Mode = 5;
+                ctl.dataGrid3d.ClearSelection();
+                Ui.Get<CheckBox>(ctl, "chkLiveTracking").Checked = true;
+                // the stand-in runs at 5000-5200 RPM: past the last column's 66
+                var last = ctl.dataGridMap.ColumnCount - 1;
+                var followed = Ui.PumpUntil(() => ctl.dataGridMap.CurrentCell?.ColumnIndex == last);
+                Form1.TractionSettings.Mode = mode;
+                Assert.True(followed);
             });
         }
 
@@ -234,6 +314,15 @@ namespace TractionConfiguration.Tests
                 var bottom = Ui.Get<DataGridView>(ctl, "dataGridBottom");
                 bottom[3, 0].Value = 6400;
                 ctl.EndEdit();
+                // Shift+Up past the largest value the unit stores keeps it there; the decrease button lowers any value
+                bottom[4, 0].Value = short.MaxValue;
+                ShiftUp(ctl, bottom, bottom[4, 0]);
+                Assert.Equal(short.MaxValue, app.ReadBack().tractionTable2d.mapTable[0, 4]);
+                bottom[4, 0].Value = 15000;
+                Ui.Call(ctl, "btnDwn_Click", null, null);
+                // a paste holding text that is no number is stopped with its message
+                bottom.CurrentCell = bottom[5, 0];
+                Assert.Equal("Error Pasting", Paste(ctl, bottom, "5000\tabc\t5200"));
 
                 // typed text that is no number is put back to the cell's last value, on the speed axis too
                 Assert.Equal("6400", TypeInto(bottom[3, 0], "abc"));
@@ -242,6 +331,7 @@ namespace TractionConfiguration.Tests
                 Assert.Equal(speed, TypeInto(top[3, 0], "abc"));
                 AnswerOk();
                 Assert.Equal(speed, TypeInto(top[3, 0], "40000"));
+                AssertSecondBelowFirstIsPutBack(top[0, 0], top[1, 0]);
 
                 // interpolating columns leaves whole numbers in the cells
                 bottom[10, 0].Value = 0;
@@ -264,10 +354,15 @@ namespace TractionConfiguration.Tests
                 Ui.Call(Form.frmtraction2D, "enableRetardToolStripMenuItem_Click", null, null);
 
                 var read = app.ReadBack();
+                retard.Checked = false;
+                Ui.Call(Form.frmtraction2D, "enableRetardToolStripMenuItem_Click", null, null);
+                Assert.False(ctl.pnlRetard.Visible);
                 Form1.TractionSettings.ControlMode = 0;
                 Form1.TractionSettings.RetardEnabled = 0;
                 Form.SendSettingsSerial();
                 Assert.Equal(6400, read.tractionTable2d.mapTable[0, 3]);
+                Assert.Equal(14900, read.tractionTable2d.mapTable[0, 4]);
+                Assert.Equal(5000, read.tractionTable2d.mapTable[0, 5]);
                 Assert.Equal(new short[] { 6, 12, 19 }, new[] { read.tractionTable2d.mapTable[0, 11], read.tractionTable2d.mapTable[0, 12], read.tractionTable2d.mapTable[0, 13] });
                 Assert.Equal(1, read.RetardEnabled);
             });
@@ -282,13 +377,33 @@ namespace TractionConfiguration.Tests
                 var ctl = Form.frmboost.ctlBoost1;
                 Assert.True(Ui.PumpUntil(() => ctl.IsDataLoaded));
                 ctl.dataGrid3d[1, 2].Value = 60;
+                ctl.dataGrid3d[0, 2].Value = 100;
                 ctl.EndEdit();
                 ctl.nmWGFrequency.Value = 25;
+                // Shift+Up raises the cells below 100 and sends them; a prompt answered Cancel changes nothing
+                ShiftUp(ctl, ctl.dataGrid3d, ctl.dataGrid3d[0, 2], ctl.dataGrid3d[1, 2]);
+                AnswerPrompt(false);
+                Ui.Call(ctl, "dataGrid3d_KeyPress", ctl.dataGrid3d, new KeyPressEventArgs('7'));
+                // a paste holding a value out of the cells' range is stopped with its message
+                ctl.dataGrid3d.CurrentCell = ctl.dataGrid3d[0, 5];
+                Assert.Equal("Error Pasting", Paste(ctl, ctl.dataGrid3d, "50\t300"));
 
-                // an axis cell left empty or too large for the unit is put back to its last value
+                // an axis cell left empty or too large for the unit is put back to its last value,
+                // and so is one below the value before it
                 AssertAxisCellsArePutBack(ctl.dataGridRPMrows, ctl.dataGridMap);
+                AssertSecondBelowFirstIsPutBack(ctl.dataGridRPMrows[0, 0], ctl.dataGridRPMrows[0, 1]);
+                AssertSecondBelowFirstIsPutBack(ctl.dataGridMap[0, 0], ctl.dataGridMap[1, 0]);
+                // the prompt of the speed axis goes up to the largest speed the unit stores
+                var rows = ctl.dataGridRPMrows;
+                rows.ClearSelection();
+                rows[0, rows.RowCount - 1].Selected = true;
+                AnswerPrompt(true);
+                Ui.Call(ctl, "dataGridRPMrows_KeyPress", rows, new KeyPressEventArgs('='));
                 var read = app.ReadBack();
-                Assert.Equal(60, read.boostTable3d.mapTable[2, 1]);
+                Form.serialCom.SendSettingsSerial(4, new TractionSettings());
+                Assert.Equal(61, read.boostTable3d.mapTable[2, 1]);
+                Assert.Equal(50, read.boostTable3d.mapTable[5, 0]);
+                Assert.Equal(short.MaxValue, read.boostTable3d.RPMrows[rows.RowCount - 1]);
                 Assert.Equal(25, read.boostPWMHz);
             });
         }

@@ -172,6 +172,7 @@ namespace TractionConfiguration.Tests
             Assert.Equal(Color.Red.ToArgb(), Helpers.GetBackColorGradient(250).ToArgb());
             Assert.Equal(Color.Aqua.ToArgb(), Helpers.GetBackColorGradient(10).ToArgb());
             Assert.Equal(Color.FromArgb(128, 255, 0).ToArgb(), Helpers.GetBackColorGradient(50).ToArgb());
+            Assert.Equal(Color.FromArgb(128, 255, 0).ToArgb(), Helpers.GetBackColorGradient(100, 0, 200).ToArgb()); // half of 200 steps
         }
     }
 }
