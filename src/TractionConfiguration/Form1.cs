@@ -255,7 +255,7 @@ namespace TractionConfiguration
             }
 
             try { serialCom.ReadSettingsSerial(ref TractionSettings); }
-            catch (InvalidOperationException)
+            catch (Exception ex) when (ex is InvalidOperationException || ex is TimeoutException)
             {
                 MessageBox.Show("No connection: the port is closed. Check USB cable (unplug/plug)");
                 return;
@@ -584,7 +584,7 @@ namespace TractionConfiguration
             }
 
             try { serialCom.ReadSettingsSerial(ref TractionSettings); }
-            catch (InvalidOperationException)
+            catch (Exception ex) when (ex is InvalidOperationException || ex is TimeoutException)
             {
                 MessageBox.Show("No connection: the port is closed. Check USB cable (unplug/plug)");
                 return;

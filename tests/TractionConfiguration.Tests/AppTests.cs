@@ -169,6 +169,17 @@ namespace TractionConfiguration.Tests
                 var ctl = Open3dTable();
                 Assert.Equal("33", ctl.dataGrid3d[2, 1].Value.ToString());
                 Assert.Equal(6000m, Ui.Get<NumericUpDown>(ctl, "nmMinRPM").Value);
+
+                // a unit that does not answer the read is reported as not connected, and the open table stays
+                using (new DeviceStandIn("/dev/ttyUSB2", program: "cat > /dev/null"))
+                {
+                    Form.COMPort = "/dev/ttyUSB2";
+                    AnswerOk();
+                    try { Form.btnTractionTable_Click(null, null); }
+                    finally { Form.COMPort = AppFixture.Port; }
+                    Assert.Same(ctl, Form.frmtraction3D.ctl3DTable1);
+                }
+                app.Connect();
             });
         }
 
