@@ -292,13 +292,13 @@ public class SerialCom
         for (int j = 0; j < table.RPMrows.Length; j++)
         {
             port.Write(table.RPMrows[j].ToString() + "|");
-            if (WaitforACKTimeout(DateTime.Now.AddSeconds(1))) throw new TimeoutException("No acknowledgement");
+            WaitforACKTimeout(DateTime.Now.AddSeconds(1));
         }
 
         for (int j = 0; j < table.mapCols.Length; j++)
         {
             port.Write(table.mapCols[j].ToString() + "|");
-            if (WaitforACKTimeout(DateTime.Now.AddSeconds(1))) throw new TimeoutException("No acknowledgement");
+            WaitforACKTimeout(DateTime.Now.AddSeconds(1));
         }
 
         for (int j = 0; j < table.RPMrows.Length; j++)
@@ -306,7 +306,7 @@ public class SerialCom
             for (int i = 0; i < table.mapCols.Length; i++)
             {
                 port.Write(table.mapTable[j, i].ToString() + "|");
-                if (WaitforACKTimeout(DateTime.Now.AddSeconds(1))) throw new TimeoutException("No acknowledgement");
+                WaitforACKTimeout(DateTime.Now.AddSeconds(1));
             }
         }
     }
@@ -316,13 +316,13 @@ public class SerialCom
         for (int j = 0; j < table.RPMrows.Length; j++)
         {
             port.Write(table.RPMrows[j].ToString() + "|");
-            if (WaitforACKTimeout(DateTime.Now.AddSeconds(1))) throw new TimeoutException("No acknowledgement");
+            WaitforACKTimeout(DateTime.Now.AddSeconds(1));
         }
 
         for (int j = 0; j < table.mapCols.Length; j++)
         {
             port.Write(table.mapCols[j].ToString() + "|");
-            if (WaitforACKTimeout(DateTime.Now.AddSeconds(1))) throw new TimeoutException("No acknowledgement");
+            WaitforACKTimeout(DateTime.Now.AddSeconds(1));
         }
 
         for (int j = 0; j < table.RPMrows.Length; j++)
@@ -330,7 +330,7 @@ public class SerialCom
             for (int i = 0; i < table.mapCols.Length; i++)
             {
                 port.Write(table.mapTable[j, i].ToString() + "|");
-                if (WaitforACKTimeout(DateTime.Now.AddSeconds(1))) throw new TimeoutException("No acknowledgement");
+                WaitforACKTimeout(DateTime.Now.AddSeconds(1));
             }
         }
     }
@@ -478,7 +478,7 @@ public class SerialCom
         return timeout;
     }
 
-    private bool WaitforACKTimeout(DateTime timeout)
+    private void WaitforACKTimeout(DateTime timeout)
     {
         port.BaseStream.Flush();
         while (port.ReadChar() != 'R' && DateTime.Now < timeout)
@@ -488,9 +488,8 @@ public class SerialCom
 
         if (DateTime.Now > timeout)
         {
-            return true;
+            throw new TimeoutException("No acknowledgement");
         } // Timed out?
-        return false;
     }
 
     public void ReadData()
